@@ -231,4 +231,29 @@ namespace Measure
 			return true;
 		}
 	}
+
+	/// <summary>
+	/// 判定パラメータ(測定値の並び順)
+	/// </summary>
+	public enum AnalyzerOutput { f_1, f_2, f_3, f_4, VOLT }
+
+	/// <summary>
+	/// BT3562の測定値の並び順
+	/// </summary>
+	public enum CsvDataOption { RESI, VOLT }
+
+	/// <summary>
+	/// ステータスコードのリスト区切り文字(0:カンマ)
+	/// </summary>
+	public enum CsvDataSep { DAIKAKKO }
+
+	/// <summary>
+	/// ステータスコードの小数点記号(1:カンマ)
+	/// </summary>
+	public enum CsvDigitSep { PERIOD, COMMA }
+
+	/// <summary>
+	/// CSVの行種別(No.欄と統計欄の出力に使う)
+	/// </summary>
+	public enum DeltaMeasureHistory { MEAS_OCV, MEAS_NORMAL, MEAS_BOTH }
 }

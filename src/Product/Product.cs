@@ -494,4 +494,23 @@ namespace Product
             intf.SetRSForwardTimeout(rs_forward_timeout);
         }
     }
+
+    /// <summary>
+    /// 機種（設定に数値で保存されるため値は固定）
+    /// </summary>
+    public enum MODEL
+    {
+        BT3562 = 0, BT4560 = 1, DM7275 = 2, IM3590 = 3, IM3536 = 4, RM3545 = 5, RM3542 = 6, DMM3237 = 7, BT4560sp = 8, XE505 = 9, BT6065 = 10,
+        OTHER, IM3570, IM7580, SW10012, SPSUNIT, BRILAVEL3522, BRILAVEL3532, BRILAVEL3561, BTESTER
+    }
+
+    /// <summary>
+    /// 通信インタフェース
+    /// </summary>
+    public enum COMMTYPE { RS232C = 0, USB = 1, LAN = 2, RS232C_FORWARD = 3 }
+
+    /// <summary>
+    /// 測定パラメータ（ロギング中断時に数値で保存される）
+    /// </summary>
+    public enum PARAMETER { OFF = 0, Z, Y, PH, RS, RP, CS, CP, D, G, X, LS, LP, Q, B, RDC, T, S, E, R, V }
 }

@@ -130,8 +130,8 @@ namespace xe325Appli
             bool bValid = true;
             CommonTools.Tools.COMP_VER eComp = CommonTools.Tools.CompareVersion(strChkVer, strValidVer);
 
-            if (eComp == CommonTools.Tools.COMP_VER.VER_OLD ||
-                eComp == CommonTools.Tools.COMP_VER.VER_ERR)
+            if (eComp == CommonTools.Tools.COMP_VER.OLD ||
+                eComp == CommonTools.Tools.COMP_VER.ERROR)
             {
                 bValid = false;
             }

@@ -1,5 +1,4 @@
 using Product;
-using TypeExtensions;
 using xe325Appli;
 using xe325Appli.Properties;
 
@@ -47,7 +46,7 @@ namespace xe325Appli
         public virtual bool Open()
         {
             this.scanner = new SW1001();
-            if (!this.scanner.OpenInterface(needSetWire: false))
+            if (!this.scanner.OpenInterface(false))
             {
                 // Only the scanner is closed on this path, because no instrument has been created
                 // yet.
@@ -110,7 +109,7 @@ namespace xe325Appli
                     break;
             }
 
-            if (!instrument.OpenInterface(needSetWire: false))
+            if (!instrument.OpenInterface(false))
             {
                 errorMsg = instrument.ErrorMsg;
                 // Close may replace errorMsg if one of its own closes fails.
@@ -156,7 +155,7 @@ namespace xe325Appli
                 // Opened only when IsUseDM4Volt is true; Close tests the same condition before
                 // closing it.
                 instrument_dm = new DM7275(scanner);
-                if (!instrument_dm.OpenInterface(needSetWire: false))
+                if (!instrument_dm.OpenInterface(false))
                 {
                     errorMsg = instrument_dm.ErrorMsg;
                     this.Close();

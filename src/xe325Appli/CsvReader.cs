@@ -132,7 +132,7 @@ namespace xe325Appli
         /// <param name="encoding"></param>
         /// <param name="line_no"></param>
         /// <returns></returns>
-        public string ReadLineRandom(string path, Encoding encoding, long line_no)
+        public string ReadLineRandom(string path, Encoding encoding = null, long line_no = 1)
         {
             // If the reader is already open, Open does nothing. Counting then continues from the
             // current position, and Close ends that earlier session.

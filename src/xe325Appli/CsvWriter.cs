@@ -24,7 +24,7 @@ namespace xe325Appli
         /// <param name="path"></param>
         /// <param name="append"></param>
         /// <param name="encoding"></param>
-        public CsvWriter(string path, bool append, Encoding encoding)
+        public CsvWriter(string path, bool append = false, Encoding encoding = null)
         {
             // The default encoding follows the saved language (Settings), which can differ from
             // the running UI language until restart: Shift-JIS for Japanese, UTF-8 otherwise.

@@ -6,9 +6,6 @@ using System.Linq;
 using System.IO.Ports;
 using System.Threading;
 using System.Windows.Forms;
-using Commons;
-using T3242Import;
-using MeasPoint;
 using StringExtensions;
 
 using MasterData = System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<string, string>>;
@@ -391,7 +388,7 @@ namespace xe325Appli
             // In DAY mode, calibration is due when the calendar day of the year changes. Only
             // DayOfYear is compared, so the same day one year later would not count as a change.
             // In interval mode, calibration is due after SetBasicCalInterval hours.
-            if (Properties.Settings.Default.SetBasicCalTiming == (int)Form_Basic.CAL_TIMING.DAY)
+            if (Properties.Settings.Default.SetBasicCalTiming == (int)Form_Basic.OCV_CAL_TIMING.DAY)
             {
                 if (bmData.dt_cal.DayOfYear != bmData.dt_logging.DayOfYear)
                 {
@@ -407,6 +404,14 @@ namespace xe325Appli
             }
 
             return MeasCal;
+        }
+
+        /// <summary>
+        /// 校正用の基準チャネル(1始まり)を計測する
+        /// </summary>
+        private bool OcvCalMeas(int calCH)
+        {
+            return meas_basic.TriggerMeasure(calCH - 1, bMeasData);
         }
 
         //複数更新対応

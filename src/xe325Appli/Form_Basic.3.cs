@@ -1,4 +1,3 @@
-using CommonDialog;
 using CommonTools;
 using StringExtensions;
 using System;
@@ -134,7 +133,7 @@ namespace xe325Appli
                     // 指定チャネルの計測
                     flagMeasOK = await Task.Run(() =>
                     {
-                        return meas_basic.MeasBasic(i);
+                        return Measure(i, bMeasData, cToken);
                     }, cToken);
 
                     // 次のチャネルへ
@@ -254,7 +253,7 @@ namespace xe325Appli
             int endCH;
             GetMeasCH(out startCH, out endCH);
 
-            int[] calCH;
+            int calCH;
             GetCalCH(out calCH);
 
             // A paused session is resumed by loading the saved state and appending to the saved
@@ -408,9 +407,9 @@ namespace xe325Appli
             {
                 await Task.Run(() =>
                 {
-                    // The restart command is sent on resume so the device continues the paused
-                    // measurement list.
-                    meas_basic.sendCmdControlRestart(0);
+                    // On a resume, the first measurement waits for the next slot on the original
+                    // interval grid instead of starting at once.
+                    LoggingWaitPause(cToken);
                 }, cToken);
             }
 
@@ -423,7 +422,7 @@ namespace xe325Appli
                     // 記録用の計測
                     await Task.Run(() =>
                     {
-                        return meas_basic.SendCommandRecordCalibration();
+                        return OcvCalMeas(calCH);
                     }, cToken);
                 }
 
@@ -463,10 +462,10 @@ namespace xe325Appli
                     // プログレス状態を計測待機中に変更
                     progress.SetMeasureStatus(UCtrl_Progress.MEAS_STATUS.ST_WAIT);
 
-                    // 通信断のため計測リストに再通知
+                    // 次の計測周期まで待つ
                     await Task.Run(() =>
                     {
-                        meas_basic.sendCmdControlRestart(0);
+                        LoggingWaitPause(cToken);
                     }, cToken);
                 }
 
@@ -568,12 +567,8 @@ namespace xe325Appli
                     // 記録用の計測
                     bool retCal = await Task.Run(() =>
                     {
-                        // 通信断のため計測リストに再通知
-                        meas_basic.sendCmdControlRestart(0);
-
                         // 記録用の計測
-                        bool tmpRet = meas_basic.SendCommandRecordCalibration();
-                        return tmpRet;
+                        return OcvCalMeas(calCH);
                     }, cToken);
 
                     // リトライ確認
@@ -632,7 +627,7 @@ namespace xe325Appli
                         // 指定チャネルの計測
                         bool retMeas = await Task.Run(() =>
                         {
-                            return meas_basic.MeasBasic(i);
+                            return Measure(i, bMeasData, cToken);
                         }, cToken);
 
                         // リトライ確認

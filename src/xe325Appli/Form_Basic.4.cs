@@ -412,7 +412,7 @@ namespace xe325Appli
                         // captured, and the awaited task finishes before index changes.
                         await Task.Run(() =>
                         {
-                            flagMeas = MeasCH(index);
+                            flagMeas = Measure(index, bMeasData, cToken);
                         }, cToken);
 
                         if (!flagMeas)
@@ -1127,7 +1127,7 @@ namespace xe325Appli
         #endregion
 
         #region エラー処理
-        private void ErrorCommOpen(bool flagPause, bool flagLogging)
+        private void ErrorCommOpen(bool flagPause = false, bool flagLogging = false)
         {
             MessageBox.Show(Properties.Resources.MsgCommOpenError + Environment.NewLine + meas_basic.ErrorMsg,
                 Properties.Resources.StrAppName, MessageBoxButtons.OK, MessageBoxIcon.Error);

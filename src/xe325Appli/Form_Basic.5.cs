@@ -4,7 +4,6 @@ using System.IO;
 using System.Windows.Forms;
 
 using Measure;
-using WaitCtrlLib;
 using StringExtensions;
 
 namespace xe325Appli
@@ -76,7 +75,7 @@ namespace xe325Appli
 		/// The message names the format chosen by IsSaveExcel(), so the same resource string serves
 		/// Excel and CSV output.
 		/// </summary>
-		void ErrorFileWrite(bool flagMsgOnly)
+		void ErrorFileWrite(bool flagMsgOnly = false)
 		{
 			string str;
 			if (IsSaveExcel()) {
@@ -552,12 +551,12 @@ namespace xe325Appli
 					// An empty first OCV voltage cell means the file holds no first OCV result, so
 					// drift against the file is not computed.
 					if (str[offsetColumn + offsetColumnCount] != "") {
-						int n = value[(int)CsvPosition.RESI6];
+						int n = value[(int)StatCode.STAT_CODE.START_CH];
 
-						for (int i = n - 1; i < value[(int)CsvPosition.VOLT6]; i++) {
+						for (int i = n - 1; i < value[(int)StatCode.STAT_CODE.END_CH]; i++) {
 							// Each channel after the first is shifted by one full channel block,
 							// meaning the default columns plus the model's measurement columns.
-							int index = (offsetColumn + offsetColumnCount) + (CsvDefaultColumnCount + offsetColumnCount) * i;
+							int index = (offsetColumn + offsetColumnCount) + (CsvDefaultColumnCount + offsetColumnCount) * (i - (n - 1));
 							bMeasData.Volt1stCsvStr[i] = str[index];
 						}
 						flagV1stCsvHave = true;

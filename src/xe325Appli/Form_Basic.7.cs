@@ -55,6 +55,10 @@ namespace xe325Appli
             CSV,            // CSV              :0
             EXCEL,          // EXCEL・TEMPLATE  :1
         }
+        /// <summary>
+        /// 1回測定CSVのOCV列数(チャネル毎: V1st, dV, dV/day, VImm)
+        /// </summary>
+        const int CsvDefaultColumnCount = 4;
         public enum LOGGING_STOP
         {
             COUNT,          // 回数               
@@ -340,5 +344,36 @@ namespace xe325Appli
             this.ResumeLayout(false);
 
         }
+
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.Panel panelMoni;
+        private System.Windows.Forms.GroupBox groupBox1shot;
+        private System.Windows.Forms.Button button1shotStart;
+        private System.Windows.Forms.Button button1shotStop;
+        private System.Windows.Forms.Button button1shotSave;
+        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.Button buttonSetInitValue;
+        private System.Windows.Forms.Button buttonClearInitValue;
+        private System.Windows.Forms.GroupBox groupBoxLogging;
+        private System.Windows.Forms.Button buttonLoggingStart;
+        private System.Windows.Forms.Button buttonLoggingStop;
+        private System.Windows.Forms.Button buttonLoggingPause;
+        private System.Windows.Forms.Label labelInterval;
+        private System.Windows.Forms.Label labelIntSet;
+        private System.Windows.Forms.Label labelCount;
+        private System.Windows.Forms.Label labelCountNum;
+        private System.Windows.Forms.GroupBox groupBoxTime;
+        private System.Windows.Forms.Label labelStart;
+        private System.Windows.Forms.Label labelStartTime;
+        private System.Windows.Forms.Label labelLogging;
+        private System.Windows.Forms.Label labelLoggingTime;
+        private System.Windows.Forms.Label labelElapsed;
+        private System.Windows.Forms.Label labelElapsedTime;
+        private System.Windows.Forms.GroupBox groupBoxDispSize;
+        private System.Windows.Forms.TrackBar trackBarDispSize;
+        private System.Windows.Forms.Panel panelStatus;
+        private System.Windows.Forms.Panel panelProgress;
+        private System.Windows.Forms.SaveFileDialog saveFileDialog1;
+        private System.Windows.Forms.Timer timer1;
     }
 }

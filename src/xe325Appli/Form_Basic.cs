@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using xe325Appli.Properties;
-using xe325Appli.StringExtensions;               // .ValueToString()
+using StringExtensions;               // .ValueToString()
 
 namespace xe325Appli
 {
@@ -313,7 +313,7 @@ namespace xe325Appli
             //--------------------------------------------
             // 測定中に終了しようとしたら、終了をキャンセルする
             //--------------------------------------------
-            if (((this.progress.measStatus != UCtrl_Progress.MEAS_STATUS.ST_NONE))
+            if (((this.progress.measStatus != UCtrl_Progress.MEAS_STATUS.ST_STOP))
                 && (this.progress.measStatus != UCtrl_Progress.MEAS_STATUS.ST_PAUSE))
             {
                 MessageBox.Show(Properties.Resources.MsgAppClose, Properties.Resources.StrAppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

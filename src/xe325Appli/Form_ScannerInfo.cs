@@ -188,7 +188,7 @@ namespace xe325Appli
         {
             this.scanner = new SW1001();
             // scanner stays assigned on failure, so the fallback path can still fill its arrays.
-            if (!this.scanner.OpenInterface(needSetWire: false))
+            if (!this.scanner.OpenInterface(false))
             {
                 errorMsg = scanner.ErrorMsg;
                 return false;

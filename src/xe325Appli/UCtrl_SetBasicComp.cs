@@ -4,6 +4,23 @@ using System.Windows.Forms;
 
 namespace xe325Appli
 {
+    /// <summary>
+    /// 機種（Product.MODELの旧名、値は同じ）
+    /// </summary>
+    public enum MODELTYPE
+    {
+        BT3562 = Product.MODEL.BT3562,
+        BT3562A = Product.MODEL.BT3562,
+        BT4560 = Product.MODEL.BT4560,
+        BT4560A = Product.MODEL.BT4560,
+        IM3590 = Product.MODEL.IM3590,
+        IM3536 = Product.MODEL.IM3536,
+        DM7270 = Product.MODEL.DM7275,
+        RM3545 = Product.MODEL.RM3545,
+        RM3542 = Product.MODEL.RM3542,
+        DMM3237 = Product.MODEL.DMM3237,
+    }
+
     public partial class UCtrl_SetBasicComp : UserControl
     {
         /// <summary>

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using xe325Appli.Properties;
-using static xe325Appli.Product;
+using Product;
 
 namespace xe325Appli
 {
