@@ -79,6 +79,14 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     hidden.Line.IsVisible = false;
                 }
                 pane.AxisChange(g);
+                // An automatic range of all-positive (all-negative) data reaches down (up) to zero.
+                bool again = false;
+                foreach (var (a, z) in new[] { (area.AxisX, (Z.Axis)pane.XAxis), (area.AxisY, pane.YAxis) })
+                {
+                    if (double.IsNaN(a.Minimum) && z.Scale.Min > 0) { z.Scale.Min = 0; again = true; }
+                    if (double.IsNaN(a.Maximum) && z.Scale.Max < 0) { z.Scale.Max = 0; again = true; }
+                }
+                if (again) pane.AxisChange(g);
                 pane.Draw(g);
                 panes.Add(pane);
             }
@@ -90,7 +98,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
             SetFont(z.Title.FontSpec, a.TitleForeColor, Font.SizeInPoints);
             SetFont(z.Scale.FontSpec, a.LabelStyle.ForeColor, a.LabelAutoFitMaxFontSize);
             z.Color = z.MajorTic.Color = z.MinorTic.Color = a.LineColor;
-            z.MajorTic.IsOpposite = z.MinorTic.IsOpposite = false;
+            z.MinorTic.IsAllTics = false;
+            z.MajorTic.IsAllTics = false;
+            z.MajorTic.IsOutside = true;
+            z.MajorGrid.IsZeroLine = false;
             if (!double.IsNaN(a.Minimum)) z.Scale.Min = a.Minimum;
             if (!double.IsNaN(a.Maximum)) z.Scale.Max = a.Maximum;
             if (a.LabelStyle.Format != "") z.Scale.Format = a.LabelStyle.Format;
@@ -115,6 +126,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             f.FontColor = color;
             f.Size = size;
             f.IsBold = false;
+            f.IsAntiAlias = true;
             f.Fill.IsVisible = false;
             f.Border.IsVisible = false;
         }
