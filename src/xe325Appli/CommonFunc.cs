@@ -17,7 +17,8 @@ namespace xe325Appli
             if (Settings.Default.FormStartName == "Form_Basic")
             {
                 Product.MODEL mdl = (Product.MODEL)Settings.Default.SetInstrumentModelBasic;
-                if (mdl == Product.MODEL.IM3570 || mdl == Product.MODEL.IM7580 || mdl == Product.MODEL.IM3590 || mdl == Product.MODEL.SW10012 || mdl == Product.MODEL.SPSUNIT) // 2019.2.5 BTESTERをIM3590に変更。残っていても悪かないが
+                // The models the instrument page offers the DM7275 voltmeter for.
+                if (mdl == Product.MODEL.BT3562 || mdl == Product.MODEL.BT4560 || mdl == Product.MODEL.IM3590 || mdl == Product.MODEL.XE505 || mdl == Product.MODEL.BT6065)
                 {
                     if (Settings.Default.SetInstrumentUseDM4Volt == true)
                     {

@@ -831,6 +831,7 @@ namespace xe325Appli
                     // ロギング開始予定時間まで待機
                     await Task.Run(() =>
                     {
+                        LoggingWait(bMeasData.dt_next, cToken);
                     }, cToken);
 
                     // キャンセルの判定

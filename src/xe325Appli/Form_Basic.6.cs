@@ -424,7 +424,7 @@ namespace xe325Appli
                     valstr = ((list[ch_index].VoltDataNew - list[ch_index].VoltDataLast) * 1000).ValueToString("F3");
                     dt.Add(valstr);
                 }
-                else
+                else if (flagLoggingTotal)
                     dt.Add("-----");
             }
         }
@@ -711,11 +711,11 @@ namespace xe325Appli
             // All five parameters are always stored, whatever the model. LogginPauseLoading reads
             // back exactly five.
             string[] paramstr = new string[5] {
-					bMeasData.Para[0].ToString(),
-					bMeasData.Para[1].ToString(),
-					bMeasData.Para[2].ToString(),
-					bMeasData.Para[3].ToString(),
-					bMeasData.Para[4].ToString()
+					((int)bMeasData.Para[0]).ToString(),
+					((int)bMeasData.Para[1]).ToString(),
+					((int)bMeasData.Para[2]).ToString(),
+					((int)bMeasData.Para[3]).ToString(),
+					((int)bMeasData.Para[4]).ToString()
 				};
             param.AddRange(paramstr);
             Settings.Default.LoggingPara = param;

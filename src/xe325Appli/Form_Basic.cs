@@ -153,7 +153,7 @@ namespace xe325Appli
                 ucm.labelCh.Text = "CH" + (i + 1).ToString() + ":";
                 this.list.Add(ucm);
                 this.list[i].BasicLayout((UCtrl_BasicMaster.DISP_PTN)(this.trackBarDispSize.Value - 1));
-                this.list[i].Location = GetLocation((UCtrl_BasicMaster.DISP_PTN)(trackBarDispSize.TabIndex - 1), i);
+                this.list[i].Location = GetLocation((UCtrl_BasicMaster.DISP_PTN)(trackBarDispSize.Value - 1), i);
 
                 // CH接続数ぶん、ユーザーコントロールを画面に追加
                 if (!CommonFunc.IsOcvMeas())

@@ -92,7 +92,14 @@ namespace xe325Appli
             input[0].mi.dwFlags = MOUSEEVENTF_MOVED;
 
             // cbSize must equal the native INPUT size or SendInput rejects the call.
-            SendInput(1, input, Marshal.SizeOf(input[0]));
+            // Where user32 does not exist (not Windows), the measurement goes on without it.
+            try
+            {
+                SendInput(1, input, Marshal.SizeOf(input[0]));
+            }
+            catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+            {
+            }
         }
 
         public void SetMeasureStatus(MEAS_STATUS status)
