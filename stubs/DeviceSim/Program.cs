@@ -120,7 +120,8 @@ Console commands: trig on | trig off | forward MODEL | status | quit";
                             break;
                         case "status":
                             Console.Write(sim.Describe());
-                            Console.WriteLine("closed channel " + sim.ClosedChannel.ToString("0000", CultureInfo.InvariantCulture) +
+                            int ch = sim.ClosedChannel;
+                            Console.WriteLine("closed channel " + (ch == 0 ? "none" : ch.ToString("0000", CultureInfo.InvariantCulture)) +
                                               ", external trigger " + (sim.ExtTrigger ? "on" : "off"));
                             break;
                         case "quit":
