@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using xe325Appli.Properties;
 
@@ -470,19 +471,18 @@ namespace xe325Appli
             // file.
             if (SetNotSave.Default.Language == "ja-JP")
             {
-                pdfManualName = @"Resources\SW1001appli_UsersManual_Jpn.pdf";
+                pdfManualName = Path.Combine(Application.StartupPath, "Resources", "SW1001appli_UsersManual_Jpn.pdf");
             }
             else if (SetNotSave.Default.Language == "en-US")
             {
-                pdfManualName = @"Resources\SW1001appli_UsersManual_Eng.pdf";
+                pdfManualName = Path.Combine(Application.StartupPath, "Resources", "SW1001appli_UsersManual_Eng.pdf");
             }
             else
             {
-                pdfManualName = @"Resources\SW1001appli_UsersManual_Eng.pdf";
+                pdfManualName = Path.Combine(Application.StartupPath, "Resources", "SW1001appli_UsersManual_Eng.pdf");
             }
 
-            // The path is relative, so it resolves against the current working directory, not
-            // necessarily the program folder.
+            // The manual lies in the Resources folder beside the program.
             if (System.IO.File.Exists(pdfManualName))
             {
                 // Opens the file with whatever program Windows associates with .pdf.
