@@ -25,8 +25,17 @@ namespace Communication
             // Matches COM1 to COM999 anywhere in the device name.
             Regex reg2 = new Regex(@"(COM[1-9][0-9]?[0-9]?)");
             //ポートを検索
+            List<Win32DeviceMgmt.DeviceInfo> ports;
+            try { ports = Win32DeviceMgmt.GetAllCOMPorts(); }
+            catch (DllNotFoundException)
+            {
+                // SetupAPI が無い環境 (Mono など): SerialPort のポート名だけを並べる
+                foreach (string name in SerialPort.GetPortNames())
+                    dinfo.Add(new Win32DeviceMgmt.DeviceInfo { name = name, decsription = "", hardwareid = "" });
+                return;
+            }
 
-            foreach (Win32DeviceMgmt.DeviceInfo d in Win32DeviceMgmt.GetAllCOMPorts())
+            foreach (Win32DeviceMgmt.DeviceInfo d in ports)
             {
                 if (reg2.IsMatch(d.name))
                 {
