@@ -149,10 +149,10 @@ namespace xe325Appli
             bool flag = false;
             TextBox newtbox = null;
 
-            // The button's DialogResult is OK, so returning here closes the dialog without saving
-            // anything.
+            // Closes the dialog without saving anything.
             if (Properties.SetNotSave.Default.MeasStart) // BÛê
             {
+                DialogResult = DialogResult.OK;
                 return;
             }
 
@@ -480,7 +480,7 @@ namespace xe325Appli
             pictureBox1.Name = "pictureBox1";
             pictureBox1.TabStop = false;
 
-            buttonOK.DialogResult = DialogResult.OK;
+            // No DialogResult on buttonOK: Mono closes a modal form as soon as it is set, before Click validates.
             resources.ApplyResources(buttonOK, "buttonOK");
             buttonOK.Name = "buttonOK";
             buttonOK.UseVisualStyleBackColor = true;
