@@ -624,7 +624,6 @@ namespace xe325Appli
             labelPara2Unit.Font = UI_FONT;
             labelPara2Unit.Location = new System.Drawing.Point((BASE_W + FONTSIZE + OFFSET_W), (BASE_H + (2 * FONTSIZE_OFFSET)));
 
-            UI_FONT.Dispose();
         }
         /// <summary>
         /// Mid: pitch 15 + 5 = 20, rows at y 0, 20 and 40. The value label is at x 20, 145 wide and
@@ -664,7 +663,6 @@ namespace xe325Appli
             labelPara2Unit.Font = UI_FONT;
             labelPara2Unit.Location = new System.Drawing.Point((BASE_W + FONTSIZE + OFFSET_W), (BASE_H + (2 * FONTSIZE_OFFSET)));
 
-            UI_FONT.Dispose();
         }
         /// <summary>
         /// Large: pitch 18 + 4 = 22, rows at y 0, 22 and 44. The value label is at x 23, 180 wide
@@ -705,7 +703,6 @@ namespace xe325Appli
             labelPara2Unit.Font = UI_FONT;
             labelPara2Unit.Location = new System.Drawing.Point((BASE_W + FONTSIZE + OFFSET_W), (BASE_H + (2 * FONTSIZE_OFFSET)));
 
-            UI_FONT.Dispose();
         }
 
         /// <summary>
@@ -762,7 +759,6 @@ namespace xe325Appli
             labelPara4Unit.Font = UI_FONT;
             labelPara4Unit.Location = new System.Drawing.Point((BASE_W + FONTSIZE + OFFSET_W), (BASE_H + (4 * FONTSIZE_OFFSET)));
 
-            UI_FONT.Dispose();
         }
         /// <summary>
         /// Row 4 sits at y 80 and ends at 101 in a 103-high panel. The unit is at x 165.
@@ -817,7 +813,6 @@ namespace xe325Appli
             labelPara4Unit.Font = UI_FONT;
             labelPara4Unit.Location = new System.Drawing.Point((BASE_W + FONTSIZE + OFFSET_W), (BASE_H + (4 * FONTSIZE_OFFSET)));
 
-            UI_FONT.Dispose();
         }
         /// <summary>
         /// Row 4 sits at y 88 and ends at 112 in a 120-high panel. The unit is at x 203.
@@ -872,7 +867,6 @@ namespace xe325Appli
             labelPara4Unit.Font = UI_FONT;
             labelPara4Unit.Location = new System.Drawing.Point((BASE_W + FONTSIZE + OFFSET_W), (BASE_H + (4 * FONTSIZE_OFFSET)));
 
-            UI_FONT.Dispose();
         }
 
         /// <summary>
@@ -936,7 +930,6 @@ namespace xe325Appli
             labelPara5Unit.Font = UI_FONT;
             labelPara5Unit.Location = new System.Drawing.Point((BASE_W + FONTSIZE + OFFSET_W), (BASE_H + (5 * FONTSIZE_OFFSET)));
 
-            UI_FONT.Dispose();
         }
         /// <summary>
         /// Row 5 sits at y 100 and ends at 121 in a 125-high panel.
@@ -999,7 +992,6 @@ namespace xe325Appli
             labelPara5Unit.Font = UI_FONT;
             labelPara5Unit.Location = new System.Drawing.Point((BASE_W + FONTSIZE + OFFSET_W), (BASE_H + (5 * FONTSIZE_OFFSET)));
 
-            UI_FONT.Dispose();
         }
         /// <summary>
         /// Row 5 sits at y 110 and ends at 134 in a 140-high panel.
@@ -1062,7 +1054,6 @@ namespace xe325Appli
             labelPara5Unit.Font = UI_FONT;
             labelPara5Unit.Location = new System.Drawing.Point((BASE_W + FONTSIZE + OFFSET_W), (BASE_H + (5 * FONTSIZE_OFFSET)));
 
-            UI_FONT.Dispose();
         }
 
         /// <summary>
@@ -1127,7 +1118,6 @@ namespace xe325Appli
             labelPara5Unit.Font = UI_FONT;
             labelPara5Unit.Location = new System.Drawing.Point((BASE_W + FONTSIZE + OFFSET_W), (BASE_H + (5 * FONTSIZE_OFFSET)));
 
-            UI_FONT.Dispose();
         }
         /// <summary>
         /// Row 5 starts at y 100 in a 103-high panel.
@@ -1190,7 +1180,6 @@ namespace xe325Appli
             labelPara5Unit.Font = UI_FONT;
             labelPara5Unit.Location = new System.Drawing.Point((BASE_W + FONTSIZE + OFFSET_W), (BASE_H + (5 * FONTSIZE_OFFSET)));
 
-            UI_FONT.Dispose();
         }
         /// <summary>
         /// Row 5 starts at y 110 in a 120-high panel.
@@ -1253,7 +1242,6 @@ namespace xe325Appli
             labelPara5Unit.Font = UI_FONT;
             labelPara5Unit.Location = new System.Drawing.Point((BASE_W + FONTSIZE + OFFSET_W), (BASE_H + (5 * FONTSIZE_OFFSET)));
 
-            UI_FONT.Dispose();
         }
 
         /// <summary>
@@ -1286,7 +1274,6 @@ namespace xe325Appli
             labelPara1Unit.Font = UI_FONT;
             labelPara1Unit.Location = new System.Drawing.Point((BASE_W + FONTSIZE + OFFSET_W), (BASE_H + (1 * FONTSIZE_OFFSET)));
 
-            UI_FONT.Dispose();
         }
         /// <summary>
         /// Row 1 sits at y 20 and ends at 41 in a 45-high panel.
@@ -1317,7 +1304,6 @@ namespace xe325Appli
             labelPara1Unit.Font = UI_FONT;
             labelPara1Unit.Location = new System.Drawing.Point((BASE_W + FONTSIZE + OFFSET_W), (BASE_H + (1 * FONTSIZE_OFFSET)));
 
-            UI_FONT.Dispose();
         }
         /// <summary>
         /// Row 1 sits at y 22 and ends at 46 in a 50-high panel.
@@ -1348,7 +1334,6 @@ namespace xe325Appli
             labelPara1Unit.Font = UI_FONT;
             labelPara1Unit.Location = new System.Drawing.Point((BASE_W + FONTSIZE + OFFSET_W), (BASE_H + (1 * FONTSIZE_OFFSET)));
 
-            UI_FONT.Dispose();
         }
 
         /// <summary>
@@ -1380,7 +1365,6 @@ namespace xe325Appli
             labelPara1Unit.Font = UI_FONT;
             labelPara1Unit.Location = new System.Drawing.Point((BASE_W + FONTSIZE + OFFSET_W), (BASE_H + (1 * FONTSIZE_OFFSET)));
 
-            UI_FONT.Dispose();
         }
         public void LayoutRM3545Mid()
         {
@@ -1408,7 +1392,6 @@ namespace xe325Appli
             labelPara1Unit.Font = UI_FONT;
             labelPara1Unit.Location = new System.Drawing.Point((BASE_W + FONTSIZE + OFFSET_W), (BASE_H + (1 * FONTSIZE_OFFSET)));
 
-            UI_FONT.Dispose();
         }
         public void LayoutRM3545Large()
         {
@@ -1436,7 +1419,6 @@ namespace xe325Appli
             labelPara1Unit.Font = UI_FONT;
             labelPara1Unit.Location = new System.Drawing.Point((BASE_W + FONTSIZE + OFFSET_W), (BASE_H + (1 * FONTSIZE_OFFSET)));
 
-            UI_FONT.Dispose();
         }
 
         /// <summary>
@@ -1469,7 +1451,6 @@ namespace xe325Appli
             labelPara1Unit.Font = UI_FONT;
             labelPara1Unit.Location = new System.Drawing.Point((BASE_W + FONTSIZE + OFFSET_W), (BASE_H + (1 * FONTSIZE_OFFSET)));
 
-            UI_FONT.Dispose();
         }
         public void LayoutDMM3237Mid()
         {
@@ -1499,7 +1480,6 @@ namespace xe325Appli
             labelPara1Unit.Font = UI_FONT;
             labelPara1Unit.Location = new System.Drawing.Point((BASE_W + FONTSIZE + OFFSET_W), (BASE_H + (1 * FONTSIZE_OFFSET)));
 
-            UI_FONT.Dispose();
         }
         public void LayoutDMM3237Large()
         {
@@ -1528,7 +1508,6 @@ namespace xe325Appli
             labelPara1Unit.Font = UI_FONT;
             labelPara1Unit.Location = new System.Drawing.Point((BASE_W + FONTSIZE + OFFSET_W), (BASE_H + (1 * FONTSIZE_OFFSET)));
 
-            UI_FONT.Dispose();
         }
         #endregion
 
