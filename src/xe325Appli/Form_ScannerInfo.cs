@@ -215,11 +215,6 @@ namespace xe325Appli
         // データテーブル初期化
         private void InitTable()
         {
-            // Bound before the columns are added, so the grid builds its columns from the table.
-            // The name lookups below depend on that.
-            dataGridViewList.DataSource = ds;
-            dataGridViewList.DataMember = "ScannerInfo";
-
             dt.Columns.Add("Module", Type.GetType("System.String"));
             dt.Columns.Add("Model", Type.GetType("System.String"));
             dt.Columns.Add("Serial No.", Type.GetType("System.String"));
@@ -229,6 +224,11 @@ namespace xe325Appli
             {
                 dt.Columns.Add("Relay" + (relayNum + 1).ToString(), Type.GetType("System.String"));
             }
+
+            // Bound after the columns are added, so the grid builds its columns from the table.
+            // The name lookups below depend on that.
+            dataGridViewList.DataSource = ds;
+            dataGridViewList.DataMember = "ScannerInfo";
 
             // Keeps Module and Model in view while scrolling across the 32 relay columns.
             dataGridViewList.Columns["Module"].Frozen = true;
