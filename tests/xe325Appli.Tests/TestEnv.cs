@@ -128,3 +128,35 @@ namespace xe325Appli.Tests
         }
     }
 }
+
+namespace xe325Appli.Tests
+{
+    static class Menu
+    {
+        /// <summary>Clicks the menu item of the form's menu strip whose text starts with the given text.</summary>
+        public static void Click(Form form, string text)
+        {
+            MenuStrip strip = null;
+            foreach (Control c in form.Controls)
+            {
+                strip = strip ?? c as MenuStrip;
+            }
+            ToolStripMenuItem item = Find(strip.Items, text);
+            Assert.NotNull(item);
+            item.PerformClick();
+        }
+
+        static ToolStripMenuItem Find(ToolStripItemCollection items, string text)
+        {
+            foreach (ToolStripItem i in items)
+            {
+                ToolStripMenuItem mi = i as ToolStripMenuItem;
+                if (mi == null) continue;
+                if (mi.Text.StartsWith(text)) return mi;
+                ToolStripMenuItem sub = Find(mi.DropDownItems, text);
+                if (sub != null) return sub;
+            }
+            return null;
+        }
+    }
+}
