@@ -63,6 +63,7 @@ namespace xe325Appli
                 result = checkLoggingFile();
                 if ( result != "" )
                 {
+                    meas_cole.Close();
                     coleForm.MeasEnd(result);
                     return;
                 }
@@ -75,6 +76,8 @@ namespace xe325Appli
                 if ( !coleForm.List.SaveLogHeader(ref cw) )
                 {
                     result = string.Format(Properties.Resources.MsgFileWriteError, "CSV");
+                    cw.Close();
+                    meas_cole.Close();
                     coleForm.MeasEnd(result);
                     return;
                 }
@@ -133,7 +136,7 @@ namespace xe325Appli
                         result = await Task.Run(() =>
                         {
                             return Measure(progress, unit_index, freq_index, freq, cToken);
-                        }, cToken);
+                        });
                         if (result != Properties.Resources.MsgMeasureEnd)
                         {
                             break;
@@ -253,11 +256,9 @@ namespace xe325Appli
 				result = Properties.Resources.MsgSetFileExistError;
 				return result;
             }
-			filePathLogging += @"\";
 			// The name comes from the second of creation; starting again within the same second
 			// reuses the same path.
-			filePathLogging += DateTime.Now.ToString("yyyyMMdd_HHmmss");
-			filePathLogging += ".csv";
+			filePathLogging = System.IO.Path.Combine(filePathLogging, DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".csv");
 			if( System.IO.File.Exists(filePathLogging) )
 			{
 				var cr = new CsvReader();
