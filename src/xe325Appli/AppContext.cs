@@ -80,6 +80,10 @@ namespace xe325Appli
                 {
                     InitSaveDirectory();
                 }
+                if (Directory.Exists(Properties.Settings.Default.SetColeSaveDirectory) == false)
+                {
+                    InitSaveDirectory(true);
+                }
 
                 // Set only after all first-start steps, so a crash before Save repeats them on the
                 // next start.
