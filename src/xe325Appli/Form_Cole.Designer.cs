@@ -195,8 +195,8 @@ namespace xe325Appli
             this.DataGridViewColeList.AllowUserToAddRows = false;
             this.DataGridViewColeList.AllowUserToDeleteRows = false;
             this.DataGridViewColeList.AllowUserToResizeRows = false;
-            this.DataGridViewColeList.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
-            this.DataGridViewColeList.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
+            this.DataGridViewColeList.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
+            this.DataGridViewColeList.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.DisplayedCells;
             resources.ApplyResources(this.DataGridViewColeList, "DataGridViewColeList");
             this.DataGridViewColeList.Name = "DataGridViewColeList";
             this.DataGridViewColeList.ReadOnly = true;
