@@ -361,10 +361,12 @@ namespace xe325Appli
         /// <param name="e"></param>
         private void scannerInfo_Click(object sender, EventArgs e)
         {
-            // This dialog leaves trigger detection running, unlike settings, relay check and
-            // manual channel.
+            // Pauses trigger detection, like relay check and manual channel: the dialog opens its
+            // own scanner connection.
+            Menu_ExtTrigCheckStop();
             Form_ScannerInfo form = new Form_ScannerInfo() { StartPosition = FormStartPosition.CenterParent };
             form.ShowDialog();
+            Menu_ExtTrigCheckStart();
         }
 
         /// <summary>
