@@ -46,25 +46,46 @@ namespace xe325Appli.Tests
             return dir;
         }
 
-        /// <summary>Runs the action on a new STA thread with a Windows Forms context.</summary>
+        static readonly System.Collections.Concurrent.BlockingCollection<Action> uiWork = StartUiThread();
+
+        /// <summary>One STA thread for all tests: Mono posts every WindowsFormsSynchronizationContext
+        /// to the thread that made the first one, so awaits resume only there.</summary>
+        static System.Collections.Concurrent.BlockingCollection<Action> StartUiThread()
+        {
+            var work = new System.Collections.Concurrent.BlockingCollection<Action>();
+            Thread t = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                foreach (Action a in work.GetConsumingEnumerable())
+                {
+                    a();
+                }
+            }) { IsBackground = true };
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            return work;
+        }
+
+        /// <summary>Runs the action on the UI thread (STA, Windows Forms context).</summary>
         public static void Ui(Action action)
         {
             Exception error = null;
-            Thread t = new Thread(() =>
+            using (ManualResetEventSlim done = new ManualResetEventSlim())
             {
-                try
+                uiWork.Add(() =>
                 {
-                    SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-                    action();
-                }
-                catch (Exception ex)
-                {
-                    error = ex;
-                }
-            });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
+                    try
+                    {
+                        action();
+                    }
+                    catch (Exception ex)
+                    {
+                        error = ex;
+                    }
+                    done.Set();
+                });
+                done.Wait();
+            }
             if (error != null)
             {
                 throw new Exception("UI thread: " + error.Message, error);
