@@ -9,7 +9,8 @@ using Xunit;
 namespace xe325Appli.Tests
 {
     /// <summary>
-    /// The Tool menu's dialogs against the device stand-in, opened as the menu opens them.
+    /// The Tool menu's dialogs, opened as the menu opens them, and the external-trigger polling of
+    /// the Basic screen, against the device stand-in.
     /// </summary>
     public class ToolDialogTests
     {
@@ -165,6 +166,73 @@ namespace xe325Appli.Tests
                         Assert.Equal(0, sim.ClosedChannel);
                         Assert.Empty(boxes.Texts);
                         Assert.Equal(3m, SetNotSave.Default.FormManualCheckCh);
+                    }
+                });
+            }
+            finally
+            {
+                sim.Stop();
+            }
+        }
+        [Fact]
+        public void TheExternalTriggerInputStartsLogging()
+        {
+            Simulator sim = DeviceTests.StartSimulator();
+            try
+            {
+                Settings.Default.IsUpgrade = true;
+                Settings.Default.SetExtTrigStart = true;
+                Settings.Default.SetInstrumentModelBasic = (int)Product.MODEL.BT3562;
+                SetNotSave.Default.UpdateCheckDone = true;
+                string dir = Settings.Default.SetBasicSaveDirectory;
+                TestEnv.Ui(() =>
+                {
+                    using (new MessageBoxes())
+                    {
+                        Program.AppliMainFormContext = new AppContext();
+                        Form_Basic form = Program.AppliMainFormContext.form_basic;
+                        form.Show();
+                        Button start = Field<Button>(form, "buttonLoggingStart");
+
+                        // Scanner info, opened from the menu, pauses the polling while it is open.
+                        Timer timer1 = Field<Timer>(form, "timer1");
+                        Assert.True(timer1.Enabled);
+                        bool? pollingWhileOpen = null;
+                        using (Timer closer = new Timer { Interval = 100 })
+                        {
+                            closer.Tick += (s, e) =>
+                            {
+                                Form info = Application.OpenForms.OfType<Form_ScannerInfo>().FirstOrDefault();
+                                if (info != null && info.Visible)
+                                {
+                                    pollingWhileOpen = timer1.Enabled;
+                                    info.Close();
+                                }
+                            };
+                            closer.Start();
+                            object cms = Field<object>(form, "cms");
+                            cms.GetType().GetMethod("scannerInfo_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cms, new object[] { null, null });
+                        }
+                        Assert.False(pollingWhileOpen);
+                        Assert.True(timer1.Enabled);
+
+                        // Polled every 200 ms; nothing happens while the input is low.
+                        TestEnv.Pump(1500);
+                        Assert.True(start.Enabled);
+                        Assert.Empty(System.IO.Directory.GetFiles(dir));
+
+                        sim.SetExtTrigger(true);
+                        TestEnv.WaitUntil(() => !start.Enabled, 5000);
+                        sim.SetExtTrigger(false);
+                        Assert.True(Field<Button>(form, "buttonLoggingStop").Enabled);
+                        TestEnv.WaitUntil(() => System.IO.Directory.GetFiles(dir, "*.csv").Length == 1);
+
+                        Click(form, "buttonLoggingStop");
+                        TestEnv.WaitUntil(() => start.Enabled);
+                        Assert.Equal(0, sim.ClosedChannel);
+                        form.Close();
+                        Program.AppliMainFormContext.form_mode.Dispose();
+                        Program.AppliMainFormContext.form_cole.Dispose();
                     }
                 });
             }
