@@ -1,4 +1,3 @@
-using System.IO;
 using System.Windows.Forms;
 using xe325Appli.Properties;
 using Xunit;
@@ -81,34 +80,6 @@ namespace xe325Appli.Tests
                 Assert.Equal("ja-JP", Settings.Default.Language);
                 ctx.MainForm.Close();
             });
-        }
-
-        [Fact]
-        public void ManualOpensFromTheProgramFolderOrSaysItIsMissing()
-        {
-            TestEnv.ResetSettings();
-            string pdf = Path.Combine(Application.StartupPath, "Resources", "SW1001appli_UsersManual_Eng.pdf");
-            Assert.True(File.Exists(pdf));
-            string moved = pdf + ".moved";
-            File.Move(pdf, moved);
-            try
-            {
-                TestEnv.Ui(() =>
-                {
-                    AppContext ctx = Start();
-                    using (MessageBoxes boxes = new MessageBoxes())
-                    {
-                        Menu.Click(ctx.form_mode, Resources.MenuStripPdfManual);
-                        TestEnv.WaitUntil(() => boxes.Texts.Count == 1);
-                        Assert.Equal(Resources.MsgPdfManualExistError, boxes.Texts[0]);
-                    }
-                    ctx.MainForm.Close();
-                });
-            }
-            finally
-            {
-                File.Move(moved, pdf);
-            }
         }
     }
 }

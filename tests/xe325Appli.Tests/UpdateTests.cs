@@ -53,7 +53,7 @@ namespace xe325Appli.Tests
         [Fact]
         public void SameVersionIsTheLatest()
         {
-            Assert.Equal(Resources.MsgUpdateLatestVersion, Check(Application.ProductVersion + "\nsetup.exe"));
+            Assert.Equal(Resources.MsgUpdateLatestVersion, Check(((System.Reflection.AssemblyInformationalVersionAttribute)typeof(Update).Assembly.GetCustomAttributes(typeof(System.Reflection.AssemblyInformationalVersionAttribute), false)[0]).InformationalVersion + "\nsetup.exe"));
         }
 
         [Fact]
