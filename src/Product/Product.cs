@@ -141,6 +141,10 @@ namespace Product
                     // intf.MsgBuf.
                     receiveBuf = intf.MsgBuf;
                     result = CheckESR(strMsg);
+                    if (result == false)
+                    {
+                        errorMsg = GetInterfaceInfo() + intf.ErrMsg;
+                    }
                 }
             }
             else {

@@ -242,13 +242,13 @@ namespace xe325Appli.Tests
                 Assert.Contains(Resources.MsgCmdError + Environment.NewLine + ":HEAD OFF", meas.ErrorMsg);
                 Assert.Contains(Resources.MsgCommInitialiseError, meas.ErrorMsg);
 
-                // A frequency the instrument cannot set (*ESR? 16) stops a sweep. (No message on
-                // this path: Product.SendQueryMsg sets ErrorMsg after *ESR? only for command lists.)
+                // A frequency the instrument cannot set (*ESR? 16) stops a sweep with its message.
                 Settings.Default.FormStartName = "Form_Cole";
                 Settings.Default.SetInstrumentModelCole = (int)MODEL.BT4560;
                 Measure.Cole cole = new Measure.Cole();
                 Assert.True(cole.Open(), cole.ErrorMsg);
                 Assert.False(cole.SetFrequency("0"));
+                Assert.Contains(Resources.MsgExecError + Environment.NewLine + ":FREQ 0", cole.ErrorMsg);
                 Assert.Equal(1000, sim.GetInstrument("BT4560").Frequency);
                 Assert.True(cole.Close());
             }
