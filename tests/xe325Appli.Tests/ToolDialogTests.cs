@@ -14,7 +14,7 @@ namespace xe325Appli.Tests
     /// </summary>
     public class ToolDialogTests
     {
-        static T Field<T>(object form, string name)
+        internal static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
