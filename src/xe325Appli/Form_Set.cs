@@ -49,6 +49,8 @@ namespace xe325Appli
         bool flagLoadBasicComp;
         bool flagLoadCole;
         bool flagLoadEtc;
+        // Kept across refused OKs: pages checked before the refused one have already written their settings.
+        bool flag;
         /// <summary>
         /// Holds every key typed since the dialog opened, and is never trimmed. A keyword only
         /// matches if it is the first thing typed.
@@ -146,7 +148,6 @@ namespace xe325Appli
         // “K—p
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            bool flag = false;
             TextBox newtbox = null;
 
             // Closes the dialog without saving anything.
