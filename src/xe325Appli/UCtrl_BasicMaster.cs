@@ -247,6 +247,11 @@ namespace xe325Appli
             this.Controls.Add(this.labelPara5);
             this.Controls.Add(this.labelPara5Data);
             this.Controls.Add(this.labelPara5Unit);
+
+            // A value label gets its size from the model's layout. Rows the layout does not place
+            // keep none, so their empty labels at (0, 0) cover no other label (Mono stacks them
+            // above labelCh).
+            foreach (Label l in new[] { labelPara1Data, labelPara2Data, labelPara3Data, labelPara4Data, labelPara5Data }) l.Size = System.Drawing.Size.Empty;
         }
         /// <summary>
         /// This detaches the labels but leaves them in the fields and does not dispose them. Once
@@ -576,6 +581,9 @@ namespace xe325Appli
                     }
                     break;
             }
+            // Mono draws no text in a label lower than one line of its font, and its stand-in for
+            // MS UI Gothic is taller than FONTSIZE + 6.
+            foreach (Label l in new[] { labelPara1Data, labelPara2Data, labelPara3Data, labelPara4Data, labelPara5Data }) l.Height = Math.Max(l.Height, l.PreferredHeight);
         }
         /// <summary>
         /// Row n sits at y = BASE_H + n * FONTSIZE_OFFSET, and row 0 is the channel label. The name
