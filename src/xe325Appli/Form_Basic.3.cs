@@ -772,6 +772,12 @@ namespace xe325Appli
                         flag1st = false;
                     }
 
+                    // A cycle cut short by Stop holds no complete row, so nothing is written.
+                    if (cToken.IsCancellationRequested == true)
+                    {
+                        break;
+                    }
+
                     // ロギング1時停止計測再開時に最初の測定行はヘッダが直前のロギングと一致していないときは挿入するしかない。
                     bool ret;
                     if ( IsSaveExcel() )
