@@ -185,6 +185,15 @@ namespace xe325Appli
             // The grid is read-only and fixed-row, so its rows always match the measured channel
             // range built by DispInitGrid.
             dataGridViewBasicOcv.RowTemplate.Height = 21;
+            // Mono's DataGridView does not re-measure AllCells columns when a value changes, so a
+            // column whose new value does not fit is re-sized here.
+            dataGridViewBasicOcv.CellValueChanged += (s, e) =>
+            {
+                if (e.RowIndex >= 0 && dataGridViewBasicOcv[e.ColumnIndex, e.RowIndex].PreferredSize.Width > dataGridViewBasicOcv.Columns[e.ColumnIndex].Width)
+                {
+                    dataGridViewBasicOcv.AutoResizeColumn(e.ColumnIndex);
+                }
+            };
 
             //コントロールを画面に追加
             this.dataGridViewBasicOcv.Width = this.panelMoni.Width;
