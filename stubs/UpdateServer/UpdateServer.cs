@@ -70,7 +70,11 @@ namespace UpdateServer
             Server server = new Server(args[0], port);
             server.Start();
             Console.WriteLine("Serving " + server.folder + " on http://127.0.0.1:" + port + "/ (Enter to stop)");
-            Console.ReadLine();
+            // Without a console (stdin closed) it serves until it is killed.
+            if (Console.ReadLine() == null)
+            {
+                Thread.Sleep(Timeout.Infinite);
+            }
             server.Stop();
         }
     }
