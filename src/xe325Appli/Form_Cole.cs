@@ -305,6 +305,15 @@ namespace xe325Appli
         {
             status.MeasureCH(measData.ch);
             List.ColeListAddXY(measData);
+            // Mono's DataGridView does not widen its columns when values arrive, so this
+            // channel's columns are re-sized.
+            foreach (DataGridViewColumn col in DataGridViewColeList.Columns)
+            {
+                if (col.Name.StartsWith("(CH" + (measData.ch + 1) + ")"))
+                {
+                    DataGridViewColeList.AutoResizeColumn(col.Index, DataGridViewAutoSizeColumnMode.DisplayedCells);
+                }
+            }
 
             // Error codes (e.g. 1E+08 scaled by 1000) are listed but not plotted, so they do not
             // wreck the scale.
