@@ -5,14 +5,14 @@ using System.Windows.Forms;
 namespace xe325Appli
 {
     /// <summary>
-    /// 機種（Product.MODELの旧名、値は同じ）
+    /// 機種（Product.MODELの旧名、値は同じ）。BT3562AはBT6065、BT4560AはXE505
     /// </summary>
     public enum MODELTYPE
     {
         BT3562 = Product.MODEL.BT3562,
-        BT3562A = Product.MODEL.BT3562,
+        BT3562A = Product.MODEL.BT6065,
         BT4560 = Product.MODEL.BT4560,
-        BT4560A = Product.MODEL.BT4560,
+        BT4560A = Product.MODEL.XE505,
         IM3590 = Product.MODEL.IM3590,
         IM3536 = Product.MODEL.IM3536,
         DM7270 = Product.MODEL.DM7275,

@@ -661,6 +661,41 @@ namespace xe325Appli.Tests
                     Settings.Default[c.limit + "Chk"] = false;
                 }
 
+                // BT6065 and XE505 (special mode) chosen with the DM7275 voltmeter in the settings
+                // dialog: the comparator page shows their group and the DM7275 group, and the limit
+                // saved there is the one the screen judges with.
+                Settings.Default.SetSpecialMode = true;
+                var chosen = new (string model, string group, string box, string value, int row, string limit)[]
+                {
+                    ("BT6065", "BT3562", "ResiUpper", "1", 0, "SetBasicCompBT3562ResiUpperChk"),
+                    ("XE505", "BT4560", "P4Upper", "20", 3, "SetBasicCompBT4560TempUpperChk"),
+                };
+                foreach (var c in chosen)
+                {
+                    Form_Set set = SettingsDialogTests.Open();
+                    SettingsDialogTests.Select(set, Form_Set.SET_PAGE.INSTRUMENT);
+                    ToolDialogTests.Field<RadioButton>(Form_Set.ctrl_instrument, "radioButtonBasic" + c.model).Checked = true;
+                    ToolDialogTests.Field<CheckBox>(Form_Set.ctrl_instrument, "checkBoxUseDM4Volt").Checked = true;
+                    SettingsDialogTests.Select(set, Form_Set.SET_PAGE.BASIC_COMP);
+                    UCtrl_SetBasicComp page = Form_Set.ctrl_basic_comp;
+                    GroupBox group = ToolDialogTests.Field<GroupBox>(page, "groupBox" + c.group);
+                    Assert.True(group.Visible, c.model);
+                    Assert.True(ToolDialogTests.Field<GroupBox>(page, "groupBoxDM7275").Visible, c.model);
+                    if (c.model == "XE505")
+                    {
+                        Assert.Equal("BT4560, BT4560-50, BT4560-60, XE505", group.Text);
+                    }
+                    ToolDialogTests.Field<CheckBox>(page, "checkBox" + c.group + c.box).Checked = true;
+                    ToolDialogTests.Field<TextBox>(page, "textBox" + c.group + c.box).Text = c.value;
+                    Assert.True(SettingsDialogTests.Ok(set));
+                    SettingsDialogTests.Close(set);
+                    ApplySettings();
+                    OneShot(form);
+                    Assert.All(form.list.Take(2), t => Assert.Equal(Enumerable.Range(0, 5).Select(k => k == c.row), t.FlagJudgeFail));
+                    Settings.Default[c.limit] = false;
+                }
+                Settings.Default.SetInstrumentUseDM4Volt = false;
+
                 // In OCV mode the grid cell of the value is red as well, and a logging file with
                 // judge output says FAIL in that value's judge column.
                 Settings.Default.SetInstrumentModelBasic = (int)MODEL.BT3562;

@@ -16,7 +16,7 @@ namespace xe325Appli.Tests
     /// </summary>
     public class SettingsDialogTests
     {
-        static Form_Set Open()
+        internal static Form_Set Open()
         {
             Form_Set form = new Form_Set();
             form.Show();
@@ -24,7 +24,7 @@ namespace xe325Appli.Tests
             return form;
         }
 
-        static void Select(Form_Set form, SET_PAGE page)
+        internal static void Select(Form_Set form, SET_PAGE page)
         {
             Field<ListBox>(form, "listBoxSet").SelectedIndex = (int)page;
         }
@@ -35,7 +35,7 @@ namespace xe325Appli.Tests
         }
 
         /// <summary>Presses OK; true when the dialog accepted (DialogResult OK).</summary>
-        static bool Ok(Form_Set form)
+        internal static bool Ok(Form_Set form)
         {
             Field<Button>(form, "buttonOK").PerformClick();
             TestEnv.Pump(20);
@@ -52,7 +52,7 @@ namespace xe325Appli.Tests
             }
         }
 
-        static void Close(Form_Set form)
+        internal static void Close(Form_Set form)
         {
             form.Close();
             form.Dispose();

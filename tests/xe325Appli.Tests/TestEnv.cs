@@ -36,6 +36,11 @@ namespace xe325Appli.Tests
         public static string ResetSettings()
         {
             Properties.Settings.Default.Reset();
+            // Mono saves a setting not read since the reset as empty text, so each is read once.
+            foreach (System.Configuration.SettingsProperty p in Properties.Settings.Default.Properties)
+            {
+                _ = Properties.Settings.Default[p.Name];
+            }
             typeof(Properties.SetNotSave).GetProperty("Default").DeclaringType
                 .GetField("<Default>k__BackingField", BindingFlags.Static | BindingFlags.NonPublic)
                 .SetValue(null, new Properties.SetNotSave());
