@@ -489,9 +489,9 @@ namespace xe325Appli
 				}
 
 				int[] value = new int[9];
-				// The codes decoded from line 1 give the field separator (index 2), the decimal
-				// separator (index 1) and the channel range used below.
-				value = stc.ConvertString2Int(code);
+				// Line 1 equals the current code, so the current settings' code values give the field
+				// separator (index 2), the decimal separator (index 1) and the channel range used below.
+				value = stc.GetStatCodes();
 
 				// 最初のデータ行を取得
 				line = csr.ReadLineFirstData(fn, null);

@@ -40,7 +40,27 @@ namespace xe325Appli
         public string GetStatCode()
         {
             string statCode = "";
+            int[] statCodes = GetStatCodes();
 
+            // ConvertString2Int accepts only the 13-character compact form, so the labelled form
+            // cannot be read back and gives null.
+            if (SetNotSave.Default.SetEtcGeneralStatCode == true) // ステータスコード書き換えExportChange
+            {
+                statCode=String.Join(" / ", ConvertInt2String(statCodes));
+            }
+            else
+            {
+                statCode = String.Join("", ConvertInt2String(statCodes));
+            }
+
+            return statCode;
+        }
+
+        /// <summary>
+        /// The field values that GetStatCode encodes, from the current settings, in STAT_CODE order.
+        /// </summary>
+        public int[] GetStatCodes()
+        {
             // One slot per field before MAX_VAL. Adding a field means enlarging this array and the
             // ones in both converters.
             int[] statCodes = new int[9];
@@ -115,21 +135,7 @@ namespace xe325Appli
                 statCodes[(int)STAT_CODE.OCV] = 0; // xe629-2
             }
 
-
-
-
-            // ConvertString2Int accepts only the 13-character compact form, so the labelled form
-            // cannot be read back and gives null.
-            if (SetNotSave.Default.SetEtcGeneralStatCode == true) // ステータスコード書き換えExportChange
-            {
-                statCode=String.Join(" / ", ConvertInt2String(statCodes));
-            }
-            else
-            {
-                statCode = String.Join("", ConvertInt2String(statCodes));
-            }
-
-            return statCode;
+            return statCodes;
         }
 
 

@@ -871,6 +871,43 @@ namespace xe325Appli.Tests
         }
 
         [Fact]
+        public void SaveAppendsABt6065OneShotOverTheDeviceStandInAlsoWithLabelledStatusCodes()
+        {
+            Simulator sim = DeviceTests.StartSimulator();
+            try
+            {
+                Settings.Default.IsUpgrade = true;
+                Settings.Default.SetGeneralMode = false;
+                Settings.Default.SetInstrumentModelBasic = (int)MODEL.BT6065;
+                Settings.Default.SetBasicStartCH = "1";
+                Settings.Default.SetBasicEndCH = "4";
+                SetNotSave.Default.UpdateCheckDone = true;
+                WithBasic((form, boxes) =>
+                {
+                    boxes.Answer = DialogResult.Yes;   // "replace the file?" of the save dialog
+                    foreach (bool labelled in new[] { false, true })
+                    {
+                        SetNotSave.Default.SetEtcGeneralStatCode = labelled;
+                        string path = Path.Combine(Settings.Default.SetBasicSaveDirectory, labelled + ".csv");
+                        OneShot(form);
+                        Save(form, path);
+                        OneShot(form);
+                        Save(form, path);
+                        Assert.Equal(new StatCode().GetStatCode(), Lines(path)[0]);
+                        List<string[]> rows = Rows(path);
+                        Assert.Equal(2, rows.Count);
+                        Assert.Equal(form.list[3].ValueStr[1], rows[1].Last());
+                    }
+                    Assert.DoesNotContain(Resources.MsgCsvCodeError, boxes.Texts);
+                });
+            }
+            finally
+            {
+                sim.Stop();
+            }
+        }
+
+        [Fact]
         public void LoggingGoesOnInANewFileAfterTheRowLimit()
         {
             string dir = Preset(MODEL.BT3562, 1, 1);
