@@ -264,12 +264,12 @@ namespace xe325Appli
 				var cr = new CsvReader();
 				if( cr.IsFileLocked(filePathLogging) )
 				{
-					result = Properties.Resources.MsgFileLockedError;
+					result = String.Format(Properties.Resources.MsgFileLockedError, filePathLogging);
 					return result;
 				}
 				if( cr.IsFileReadOnly(filePathLogging) )
 				{
-					result = Properties.Resources.MsgFileReadOnlyError;
+					result = String.Format(Properties.Resources.MsgFileReadOnlyError, filePathLogging);
 					return result;
 				}
 			}

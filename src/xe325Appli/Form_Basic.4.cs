@@ -524,7 +524,7 @@ namespace xe325Appli
                                         if (csvReader.IsFileLocked(filePathLogging[i]))
                                         {
                                             DialogResult result = MessageBox.Show(
-                                                Properties.Resources.MsgFileLockedError + Environment.NewLine +
+                                                String.Format(Properties.Resources.MsgFileLockedError, "") + Environment.NewLine +
                                                 Properties.Resources.MsgCheckRetry + Environment.NewLine +
                                                 Environment.NewLine +
                                                 filePathLogging[i],
@@ -549,7 +549,7 @@ namespace xe325Appli
                                         if (csvReader.IsFileReadOnly(filePathLogging[i]))
                                         {
                                             DialogResult result = MessageBox.Show(
-                                                Properties.Resources.MsgFileReadOnlyError + Environment.NewLine +
+                                                String.Format(Properties.Resources.MsgFileReadOnlyError, "") + Environment.NewLine +
                                                 Properties.Resources.MsgCheckRetry + Environment.NewLine +
                                                 Environment.NewLine +
                                                 filePathLogging[i],

@@ -196,7 +196,6 @@ namespace xe325Appli
             this.DataGridViewColeList.AllowUserToDeleteRows = false;
             this.DataGridViewColeList.AllowUserToResizeRows = false;
             this.DataGridViewColeList.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
-            this.DataGridViewColeList.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.DisplayedCells;
             resources.ApplyResources(this.DataGridViewColeList, "DataGridViewColeList");
             this.DataGridViewColeList.Name = "DataGridViewColeList";
             this.DataGridViewColeList.ReadOnly = true;

@@ -346,6 +346,20 @@ namespace xe325Appli
                 case ColeGraph.LAYOUT.MID   : DataGridViewColeList.Font = new Font("MS UI Gothic", ColeList.DEF_LIST_SIZE_MID); break;
                 case ColeGraph.LAYOUT.LARGE : DataGridViewColeList.Font = new Font("MS UI Gothic", ColeList.DEF_LIST_SIZE_LARGE); break;
             }
+            // Under Mono the cell and header styles keep their own font, so they take the list's.
+            // Mono also draws no text in a row or header that is only as high as its text, so the
+            // rows (also those the list adds later) and the headers take the height that Mono gives
+            // a row of that font.
+            int height = DataGridViewColeList.Font.Height + 9;
+            DataGridViewColeList.DefaultCellStyle.Font = DataGridViewColeList.Font;
+            DataGridViewColeList.ColumnHeadersDefaultCellStyle.Font = DataGridViewColeList.Font;
+            DataGridViewColeList.ColumnHeadersHeight = height;
+            DataGridViewColeList.RowTemplate.Height = height;
+            foreach (DataGridViewRow row in DataGridViewColeList.Rows)
+            {
+                row.Height = height;
+            }
+            DataGridViewColeList.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
         }
 
         /// <summary>

@@ -231,6 +231,34 @@ namespace xe325Appli.Tests
         }
 
         [Fact]
+        public void DisplaySizeSizesTheChartsAndTheListCells()
+        {
+            Prepare("1", "1");
+            TestEnv.Ui(() =>
+            {
+                Sweep();
+                TrackBar size = Field<TrackBar>(form, "trackBarDispSize");
+                DataGridView grid = form.DataGridViewColeList;
+                int chartWidth = form.Graph.charts[0].Width;
+                int rowHeight = grid.Rows[0].Height;
+                int headerHeight = grid.ColumnHeadersHeight;
+                MethodInfo scroll = typeof(TrackBar).GetMethod("OnScroll", BindingFlags.Instance | BindingFlags.NonPublic);
+                size.Value = 3;
+                scroll.Invoke(size, new object[] { EventArgs.Empty });
+                Assert.True(form.Graph.charts[0].Width > chartWidth);
+                Assert.Equal(ColeList.DEF_LIST_SIZE_LARGE, grid.Rows[0].Cells[1].InheritedStyle.Font.Size);
+                Assert.Equal(ColeList.DEF_LIST_SIZE_LARGE, grid.Columns[1].HeaderCell.InheritedStyle.Font.Size);
+                Assert.True(grid.ColumnHeadersHeight > headerHeight);
+                // The rows of the next sweep keep the size.
+                Sweep();
+                Assert.True(grid.Rows[0].Height > rowHeight);
+                size.Value = 1;
+                scroll.Invoke(size, new object[] { EventArgs.Empty });
+                Assert.Equal(ColeList.DEF_LIST_SIZE_SMALL, grid.Rows[0].Cells[1].InheritedStyle.Font.Size);
+            });
+        }
+
+        [Fact]
         public void LoggingStopsByCountAndWritesItsLogIntoTheColeFolder()
         {
             string dir = Prepare("1", "1");
