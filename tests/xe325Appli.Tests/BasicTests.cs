@@ -39,15 +39,36 @@ namespace xe325Appli.Tests
         static string Preset(MODEL model, int start, int end)
         {
             string dir = TestEnv.ResetSettings();
+            StartOnBasic(model, start, end);
+            SetNotSave.Default.SetEtcBasicDummy = true;
+            return dir;
+        }
+
+        /// <summary>The program starts on the Basic screen, measuring the model on channels start..end.</summary>
+        static void StartOnBasic(MODEL model, int start, int end)
+        {
             Settings.Default.IsUpgrade = true;
             Settings.Default.SetGeneralMode = false;
             Settings.Default.FormStartName = "Form_Basic";
             Settings.Default.SetInstrumentModelBasic = (int)model;
             Settings.Default.SetBasicStartCH = start.ToString();
             Settings.Default.SetBasicEndCH = end.ToString();
-            SetNotSave.Default.SetEtcBasicDummy = true;
             SetNotSave.Default.UpdateCheckDone = true;
-            return dir;
+        }
+
+        /// <summary>WithBasic with the model on channels start..end over the device stand-in.</summary>
+        static void WithBasicOverTheDeviceStandIn(MODEL model, int start, int end, Action<Form_Basic, MessageBoxes, Simulator> body)
+        {
+            Simulator sim = DeviceTests.StartSimulator();
+            try
+            {
+                StartOnBasic(model, start, end);
+                WithBasic((form, boxes) => body(form, boxes, sim));
+            }
+            finally
+            {
+                sim.Stop();
+            }
         }
 
         /// <summary>Starts the program's Basic screen as Program does, runs the body on the UI
@@ -824,87 +845,59 @@ namespace xe325Appli.Tests
         [Fact]
         public void OneShotOverTheDeviceStandInShowsWhatEachChannelMeasured()
         {
-            Simulator sim = DeviceTests.StartSimulator();
-            try
+            WithBasicOverTheDeviceStandIn(MODEL.BT3562, 1, 3, (form, boxes, sim) =>
             {
-                Settings.Default.IsUpgrade = true;
-                Settings.Default.SetGeneralMode = false;
-                Settings.Default.SetInstrumentModelBasic = (int)MODEL.BT3562;
-                Settings.Default.SetBasicStartCH = "1";
-                Settings.Default.SetBasicEndCH = "3";
                 Settings.Default.SetBasicDispSlotCh = true;
-                SetNotSave.Default.UpdateCheckDone = true;
-                WithBasic((form, boxes) =>
+                OneShot(form);
+                Assert.Empty(boxes.Texts);
+                for (int i = 0; i < 3; i++)
                 {
-                    OneShot(form);
-                    Assert.Empty(boxes.Texts);
-                    for (int i = 0; i < 3; i++)
-                    {
-                        // 4-wire channels of slot 1: index i is the scanner's channel 101 + i.
-                        UCtrl_BasicMaster tile = form.list[i];
-                        Assert.Equal("CH" + (i + 1) + " (S1C" + (i + 1) + "):", tile.labelCh.Text);
-                        Assert.Equal(CellModel.Rs(101 + i), tile.Value[0], 6);
-                        Assert.Equal(CellModel.Voltage(101 + i), tile.Value[1], 5);
-                        Assert.Equal(tile.ValueStr[0], tile.labelPara1Data.Text);
-                        Assert.Equal(tile.ValueStr[1], tile.labelPara2Data.Text);
-                    }
-                    Assert.Equal(0, sim.ClosedChannel);
-                    Assert.Equal("SW1001", form.Controls.Find("labelScannerModel", true).Single().Text);
+                    // 4-wire channels of slot 1: index i is the scanner's channel 101 + i.
+                    UCtrl_BasicMaster tile = form.list[i];
+                    Assert.Equal("CH" + (i + 1) + " (S1C" + (i + 1) + "):", tile.labelCh.Text);
+                    Assert.Equal(CellModel.Rs(101 + i), tile.Value[0], 6);
+                    Assert.Equal(CellModel.Voltage(101 + i), tile.Value[1], 5);
+                    Assert.Equal(tile.ValueStr[0], tile.labelPara1Data.Text);
+                    Assert.Equal(tile.ValueStr[1], tile.labelPara2Data.Text);
+                }
+                Assert.Equal(0, sim.ClosedChannel);
+                Assert.Equal("SW1001", form.Controls.Find("labelScannerModel", true).Single().Text);
 
-                    // Stop after the first channel of eleven.
-                    Settings.Default.SetBasicEndCH = "11";
-                    ApplySettings();
-                    Button(form, "button1shotStart").PerformClick();
-                    TestEnv.WaitUntil(() => form.list[0].labelPara1Data.Text != "", 5000);
-                    Button(form, "button1shotStop").PerformClick();
-                    TestEnv.WaitUntil(() => Button(form, "button1shotStart").Enabled);
-                    Assert.Equal("", form.list[10].labelPara1Data.Text);
-                    Assert.False(Button(form, "button1shotSave").Enabled);
-                    Assert.Equal(0, sim.ClosedChannel);
-                    Assert.Empty(boxes.Texts);
-                });
-            }
-            finally
-            {
-                sim.Stop();
-            }
+                // Stop after the first channel of eleven.
+                Settings.Default.SetBasicEndCH = "11";
+                ApplySettings();
+                Button(form, "button1shotStart").PerformClick();
+                TestEnv.WaitUntil(() => form.list[0].labelPara1Data.Text != "", 5000);
+                Button(form, "button1shotStop").PerformClick();
+                TestEnv.WaitUntil(() => Button(form, "button1shotStart").Enabled);
+                Assert.Equal("", form.list[10].labelPara1Data.Text);
+                Assert.False(Button(form, "button1shotSave").Enabled);
+                Assert.Equal(0, sim.ClosedChannel);
+                Assert.Empty(boxes.Texts);
+            });
         }
 
         [Fact]
         public void SaveAppendsABt6065OneShotOverTheDeviceStandInAlsoWithLabelledStatusCodes()
         {
-            Simulator sim = DeviceTests.StartSimulator();
-            try
+            WithBasicOverTheDeviceStandIn(MODEL.BT6065, 1, 4, (form, boxes, sim) =>
             {
-                Settings.Default.IsUpgrade = true;
-                Settings.Default.SetGeneralMode = false;
-                Settings.Default.SetInstrumentModelBasic = (int)MODEL.BT6065;
-                Settings.Default.SetBasicStartCH = "1";
-                Settings.Default.SetBasicEndCH = "4";
-                SetNotSave.Default.UpdateCheckDone = true;
-                WithBasic((form, boxes) =>
+                boxes.Answer = DialogResult.Yes;   // "replace the file?" of the save dialog
+                foreach (bool labelled in new[] { false, true })
                 {
-                    boxes.Answer = DialogResult.Yes;   // "replace the file?" of the save dialog
-                    foreach (bool labelled in new[] { false, true })
-                    {
-                        SetNotSave.Default.SetEtcGeneralStatCode = labelled;
-                        string path = Path.Combine(Settings.Default.SetBasicSaveDirectory, labelled + ".csv");
-                        OneShot(form);
-                        Save(form, path);
-                        OneShot(form);
-                        Save(form, path);
-                        Assert.Equal(new StatCode().GetStatCode(), Lines(path)[0]);
-                        List<string[]> rows = Rows(path);
-                        Assert.Equal(2, rows.Count);
-                        Assert.Equal(form.list[3].ValueStr[1], rows[1].Last());
-                    }
-                    Assert.DoesNotContain(Resources.MsgCsvCodeError, boxes.Texts);
-                });
-            }
-            finally
-            {
-                sim.Stop();
-            }
+                    SetNotSave.Default.SetEtcGeneralStatCode = labelled;
+                    string path = Path.Combine(Settings.Default.SetBasicSaveDirectory, labelled + ".csv");
+                    OneShot(form);
+                    Save(form, path);
+                    OneShot(form);
+                    Save(form, path);
+                    Assert.Equal(new StatCode().GetStatCode(), Lines(path)[0]);
+                    List<string[]> rows = Rows(path);
+                    Assert.Equal(2, rows.Count);
+                    Assert.Equal(form.list[3].ValueStr[1], rows[1].Last());
+                }
+                Assert.DoesNotContain(Resources.MsgCsvCodeError, boxes.Texts);
+            });
         }
 
         [Fact]
