@@ -136,7 +136,7 @@ namespace CommonTools
 			else//子番が無い場合は
 			{
 				//(1)を付加（子番なしも、子番1と同じとみなす）
-				newFileName = System.IO.Path.GetDirectoryName(oldFileName) + @"\" + System.IO.Path.GetFileNameWithoutExtension(oldFileName) + "(" + 1.ToString() + ")" + strExtension;
+				newFileName = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(oldFileName), System.IO.Path.GetFileNameWithoutExtension(oldFileName) + "(" + 1.ToString() + ")" + strExtension);
 			}
 
 			return;

@@ -117,13 +117,13 @@ namespace Product
         }
 
         /// <summary>
-        /// A short settle time after switching channels; "3561" gets 3 and everything else gets 10.
+        /// A short settle time after switching channels; "BT3561" gets 3 and everything else gets 10.
         /// </summary>
         public override void DelayAfterChannelChange()
         {
             int microSec;
             // BT3561判定
-            if (MySetting.SetNotSave.Default.BT3562Model == "3561")
+            if (MySetting.SetNotSave.Default.BT3562Model == "BT3561")
                 microSec = 3;
             else
                 microSec = 10;

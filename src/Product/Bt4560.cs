@@ -328,7 +328,8 @@ namespace Product
             string[] strbuf = str.Split(',');
 
             // With fewer than three fields all outputs become zero. Otherwise a field that fails
-            // to parse leaves the caller's value unchanged.
+            // to parse leaves the caller's value unchanged. Three fields are R, X and temperature,
+            // with no voltage.
             if (strbuf.Length < 3)
             {
                 r = 0;
@@ -345,7 +346,7 @@ namespace Product
             {
                 x = val;
             }
-            if (TryParse.StringToValue(strbuf[2], out val))
+            if (strbuf.Length > 3 && TryParse.StringToValue(strbuf[2], out val))
             {
                 v = val;
             }

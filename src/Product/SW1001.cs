@@ -460,9 +460,9 @@ namespace Product
             }
 
             List<string> cmdlist = new List<string>();
-            // The float is turned into text using the current culture, so a culture with a decimal
-            // comma changes the text sent.
-            cmdlist.Add(":SYST:MOD:DEL " + slot.ValueToString("G") + "," + delaysec);
+            // The float is written with a decimal point whatever the culture, as the comma separates
+            // the arguments.
+            cmdlist.Add(":SYST:MOD:DEL " + slot.ValueToString("G") + "," + delaysec.ToString(System.Globalization.CultureInfo.InvariantCulture));
             cmdlist.Add("*OPC?");
 
             return SendQueryMsg(cmdlist);

@@ -314,12 +314,11 @@ namespace DeviceSim
 
                 case ":SYST:MOD:DEL":
                 {
-                    // "n,x"; x may carry a decimal comma (the program formats the float in the current culture).
-                    int c = arg.IndexOf(',');
+                    // "n,x": a comma separates the arguments, so a decimal comma gives a third one.
                     double d;
-                    if (c < 0) { s.Esr |= 32; return true; }
-                    if (!TrySlot(s, arg.Substring(0, c), out slot)) return true;
-                    if (!double.TryParse(arg.Substring(c + 1).Trim().Replace(',', '.'), NumberStyles.Float, Inv, out d)) { s.Esr |= 32; return true; }
+                    if (a.Length != 2) { s.Esr |= 32; return true; }
+                    if (!TrySlot(s, a[0], out slot)) return true;
+                    if (!double.TryParse(a[1].Trim(), NumberStyles.Float, Inv, out d)) { s.Esr |= 32; return true; }
                     if (d < 0 || d > 9.999) { s.Esr |= 16; return true; }
                     delay[slot - 1] = d;
                     return true;

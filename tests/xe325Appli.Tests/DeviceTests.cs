@@ -122,6 +122,21 @@ namespace xe325Appli.Tests
                     }
                     Assert.False(data.flagCcError);
                 }
+
+                // In a culture with a decimal comma the scanner still gets its delay with a point.
+                var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                try
+                {
+                    Settings.Default.SetDelay = true;
+                    Settings.Default.SetDelaySec = "0,5";
+                    BasicOneShot(sim, MODEL.BT3562, 103);
+                }
+                finally
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                }
+                Assert.Equal(0.5, sim.Scanner.GetDelay(1));
             }
             finally
             {
@@ -217,6 +232,14 @@ namespace xe325Appli.Tests
                     Assert.True(meas.OpenAllChannel());
                     Assert.True(meas.Close());
                 }
+                // Without voltage the BT4560 replies R, X and the temperature, which is no V.
+                Settings.Default.SetColeMeasVolt = false;
+                Settings.Default.SetInstrumentModelCole = (int)MODEL.BT4560;
+                Measure.Cole cole = new Measure.Cole();
+                ColeMeasData noVolt = new ColeMeasData();
+                Assert.True(cole.Open() && cole.SetScannerChannel(1) && cole.TriggerMeasure(noVolt), cole.ErrorMsg);
+                Assert.Equal(0, noVolt.v);
+                Assert.True(cole.Close());
                 Assert.Equal("RS", sim.GetInstrument("IM3590").Get(":PAR1"));
                 Assert.Equal("X", sim.GetInstrument("IM3590").Get(":PAR3"));
             }
