@@ -352,6 +352,7 @@ namespace xe325Appli
                 // 2017.04.24 設定保存は「取消」以外
                 Program.AppliMainFormContext.ChangeSettings();
             }
+            form.Dispose();
             Menu_ExtTrigCheckStart();
         }
 
@@ -367,6 +368,7 @@ namespace xe325Appli
             Menu_ExtTrigCheckStop();
             Form_ScannerInfo form = new Form_ScannerInfo() { StartPosition = FormStartPosition.CenterParent };
             form.ShowDialog();
+            form.Dispose();
             Menu_ExtTrigCheckStart();
         }
 
@@ -381,6 +383,7 @@ namespace xe325Appli
             Menu_ExtTrigCheckStop();
             Form_RelayCheck form = new Form_RelayCheck { StartPosition = FormStartPosition.CenterParent };
             form.ShowDialog();
+            form.Dispose();
             Menu_ExtTrigCheckStart();
         }
 
@@ -394,6 +397,7 @@ namespace xe325Appli
             Menu_ExtTrigCheckStop();
             Form_ManualChannel form = new Form_ManualChannel { StartPosition = FormStartPosition.CenterParent };
             form.ShowDialog();
+            form.Dispose();
             Menu_ExtTrigCheckStart();
         }
 
@@ -518,6 +522,7 @@ namespace xe325Appli
         {
             Form_Version form = new Form_Version { StartPosition = FormStartPosition.CenterParent };
             form.ShowDialog();
+            form.Dispose();
         }
     }
 }

@@ -395,6 +395,9 @@ namespace xe325Appli
                 e.Bounds,
                 sf);
 
+            sb.Dispose();
+            sf.Dispose();
+
             e.DrawFocusRectangle();
 
             //--------------------

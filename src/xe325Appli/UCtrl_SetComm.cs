@@ -570,13 +570,12 @@ namespace xe325Appli {
         /// <param name="comboBox"></param>
         /// <param name="str"></param>
         private void SetSelectedIndex(ComboBox comboBox, string str) {
-            // The saved string is used as a regular expression, not compared as plain text, and
-            // IsMatch finds it anywhere inside an item. The first matching item wins. With saved
-            // "COM1" and items "COM12", "COM1" in that order, "COM12" is chosen. If nothing
-            // matches, SelectedIndex keeps its current value.
-            System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(str);
+            // The saved string is the whole item, or the port that an item such as "(COM1) ..."
+            // starts with in brackets; "COM1" does not choose "(COM12) ...". If nothing matches,
+            // SelectedIndex keeps its current value.
             for (int i = 0; i < comboBox.Items.Count; i++) {
-                if (reg.IsMatch(comboBox.Items[i].ToString())) {
+                string item = comboBox.Items[i].ToString();
+                if (item == str || item.StartsWith("(" + str + ")")) {
                     comboBox.SelectedIndex = i;
                     break;
                 }
