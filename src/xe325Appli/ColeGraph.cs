@@ -227,10 +227,10 @@ namespace xe325Appli
 				return;
 			}
             // 初めにグラフの値を判定して、グラフを囲うグラフ軸の座標を見栄えがするように変更する
-            maxR = AdjustAxisVal(maxR * (1 + 0.1), MINMAX.MAX);
-            minR = AdjustAxisVal(minR * (1 - 0.1), MINMAX.MIN);
-            maxX = AdjustAxisVal(maxX * (1 + 0.1), MINMAX.MAX);
-            minX = AdjustAxisVal(minX * (1 - 0.1), MINMAX.MIN);
+            maxR = AdjustAxisVal(maxR + Math.Abs(maxR) * 0.1, MINMAX.MAX);
+            minR = AdjustAxisVal(minR - Math.Abs(minR) * 0.1, MINMAX.MIN);
+            maxX = AdjustAxisVal(maxX + Math.Abs(maxX) * 0.1, MINMAX.MAX);
+            minX = AdjustAxisVal(minX - Math.Abs(minX) * 0.1, MINMAX.MIN);
 
 			// グラフの縦横幅を算出
 			tempR = maxR - minR;
@@ -257,14 +257,14 @@ namespace xe325Appli
 						{
 							charts[i].ChartAreas["Area"].AxisX.Maximum = maxR;
 							charts[i].ChartAreas["Area"].AxisX.Minimum = minR;
-							double tmpLimitX = AdjustAxisVal(maxX + ((tempR - tempX) / 2), MINMAX.MAX);
+							double tmpLimitX = maxX + AdjustAxisVal((tempR - tempX) / 2, MINMAX.MIN);
 							charts[i].ChartAreas["Area"].AxisY.Maximum = tmpLimitX;
 							// Y then spans exactly tempR, which keeps the plot square.
 							charts[i].ChartAreas["Area"].AxisY.Minimum = tmpLimitX - tempR;
 						}
 						else // 縦幅が横幅より大きい場合
 						{
-							double tmpLimitR = AdjustAxisVal(maxR + ((tempX - tempR) / 2), MINMAX.MAX);
+							double tmpLimitR = maxR + AdjustAxisVal((tempX - tempR) / 2, MINMAX.MIN);
 							charts[i].ChartAreas["Area"].AxisX.Maximum = tmpLimitR;
 							charts[i].ChartAreas["Area"].AxisX.Minimum = tmpLimitR - tempX;
 							charts[i].ChartAreas["Area"].AxisY.Maximum = maxX;
@@ -283,7 +283,7 @@ namespace xe325Appli
 			}
 		}
 		/// <summary>
-		/// Rounds to two significant digits, outward for MAX and inward for MIN, e.g. 1234 with MAX
+		/// Rounds to two significant digits, up for MAX and down for MIN, e.g. 1234 with MAX
 		/// gives 1300 and 0.0567 with MIN gives 0.056.
 		/// </summary>
 		private double AdjustAxisVal(double val, MINMAX m)
@@ -314,9 +314,9 @@ namespace xe325Appli
 				enlargeCount++;
 			}
 			val = val * Math.Pow(divVal, enlargeCount);
-			// Floor and ceiling are chosen by sign and bound so that the rounded value always
-			// moves away from the data.
-			if ( (val < 0 && m == MINMAX.MAX ) || ( val > 0 && m == MINMAX.MIN))
+			// Floor and ceiling are chosen by bound so that the rounded value always moves away
+			// from the data.
+			if ( m == MINMAX.MIN )
 			{
 				val = Math.Floor(val);
 			}

@@ -181,6 +181,35 @@ namespace xe325Appli.Tests
             });
         }
 
+        /// <summary>The axes of each plotted chart hold all its points.</summary>
+        void AssertAxesHoldThePoints()
+        {
+            foreach (ColeChartMaster c in form.Graph.charts.Where(c => c.Series["Data"].Points.Count > 0))
+            {
+                var a = c.ChartAreas["Area"];
+                Assert.True(a.AxisX.Minimum <= c.xMin && c.xMax <= a.AxisX.Maximum && a.AxisY.Minimum <= c.yMin && c.yMax <= a.AxisY.Maximum,
+                    $"R {c.xMin}..{c.xMax} in {a.AxisX.Minimum}..{a.AxisX.Maximum}, -X {c.yMin}..{c.yMax} in {a.AxisY.Minimum}..{a.AxisY.Maximum}");
+            }
+        }
+
+        [Fact]
+        public void AutoScaleKeepsEveryPointInsideTheAxes()
+        {
+            Prepare("1", "2");
+            // At 1 MHz and 100 kHz the cell is inductive, so -X is below zero.
+            Settings.Default.SetColeFreqList = "1000000" + Environment.NewLine + "100000";
+            TestEnv.Ui(() =>
+            {
+                Sweep();
+                AssertAxesHoldThePoints();
+                // -X far from zero with a small spread, R a little wider.
+                form.Graph.ColeGraphClear();
+                form.SetColeGraphPoint(new ColeMeasData { r = 10, x = 9000, valid = true });
+                form.SetColeGraphPoint(new ColeMeasData { r = 1800, x = 9050, valid = true });
+                AssertAxesHoldThePoints();
+            });
+        }
+
         [Fact]
         public void StopEndsARunAsCancelledAndAStartPastTheEndIsRefused()
         {
