@@ -57,9 +57,8 @@ namespace xe325Appli
                 //----- ファイルを開く画面を表示 -----
                 openFileDialog.InitialDirectory = Properties.Settings.Default.SetBasicSaveDirectory;
                 openFileDialog.Filter = "Excel Files (*.xls, *.xlsx)|*.xls;*.xlsx";
-                openFileDialog.ShowDialog();
                 //----- ファイルが指定された場合 -----
-                if (openFileDialog.FileName != "")
+                if (openFileDialog.ShowDialog() == DialogResult.OK && openFileDialog.FileName != "")
                 {
                     if (excel.Open(openFileDialog.FileName) == false) // Excelを開く
                     {

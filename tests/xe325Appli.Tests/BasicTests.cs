@@ -106,7 +106,7 @@ namespace xe325Appli.Tests
             TestEnv.WaitUntil(() => Button(form, "button1shotStart").Enabled);
         }
 
-        /// <summary>Answers the next file dialog shown by the given dialog object with the file.</summary>
+        /// <summary>Answers the next file dialog shown by the given dialog object with the file, or cancels it for null.</summary>
         static Timer AnswerFileDialog(FileDialog dialog, string path)
         {
             Timer t = new Timer { Interval = 100 };
@@ -117,7 +117,7 @@ namespace xe325Appli.Tests
                 {
                     t.Stop();
                     ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = path;
-                    ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
+                    ((Button)typeof(FileDialog).GetField(path == null ? "cancelButton" : "openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
                 }
             };
             t.Start();
@@ -767,6 +767,14 @@ namespace xe325Appli.Tests
                             using (existing ? AnswerFileDialog(open, book) : null)
                             {
                                 ((Button)c("buttonExcel")).PerformClick();
+                            }
+                            if (existing)
+                            {
+                                // Choosing again and cancelling the file dialog opens nothing.
+                                using (AnswerFileDialog(open, null))
+                                {
+                                    ((Button)c("buttonExcel")).PerformClick();
+                                }
                             }
                             startEnabled = c("buttonStart").Enabled;
                             ((Button)c("buttonCancel")).PerformClick();
