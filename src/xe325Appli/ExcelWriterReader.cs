@@ -90,7 +90,9 @@ namespace xe325Appli
                     return false;
                 }
 
-                mWorkbook = (Workbook)(mExcel.Workbooks.Open(this.path,
+                try
+                {
+                    mWorkbook = (Workbook)(mExcel.Workbooks.Open(this.path,
                                     (System.Type.Missing),
                                     (System.Type.Missing),
                                     (System.Type.Missing),
@@ -105,6 +107,15 @@ namespace xe325Appli
                                     (System.Type.Missing),
                                     (System.Type.Missing),
                                     (System.Type.Missing)));
+                }
+                catch (Exception)
+                {
+                    // The Excel started above is still hidden, so it is quit and released.
+                    mExcel.Quit();
+                    Marshal.ReleaseComObject(mExcel);
+                    mExcel = null;
+                    return false;
+                }
 
             }
 
@@ -213,7 +224,19 @@ namespace xe325Appli
             try
             {
                 //クリップボードをクリアしておく
-                Clipboard.Clear();
+                try
+                {
+                    Clipboard.Clear();
+                }
+                catch (Exception)
+                {
+                }
+
+                if (null != mRange)
+                {
+                    Marshal.ReleaseComObject(mRange);
+                    mRange = null;
+                }
 
                 if (null != mWorksheet)
                 {
@@ -244,7 +267,7 @@ namespace xe325Appli
                     try
                     {
                         // Excel is left running and visible for the user; only the COM references
-                        // are released, worksheet first and the application last.
+                        // are released, active cell first and the application last.
                         mExcel.DisplayAlerts = true;
                     }
                     finally

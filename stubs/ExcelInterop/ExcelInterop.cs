@@ -11,6 +11,7 @@ namespace Microsoft.Office.Interop.Excel
         object ActiveWorkbook { get; }
         Range ActiveCell { get; }
         bool DisplayAlerts { get; set; }
+        void Quit();
     }
 
     public interface Workbooks
