@@ -288,6 +288,36 @@ namespace xe325Appli.Tests
         }
 
         [Fact]
+        public void LoggingIntoAMissingFolderIsRefusedAndClosesTheDevices()
+        {
+            DeviceSim.Simulator sim = DeviceTests.StartSimulator("Form_Cole");
+            StringWriter log = new StringWriter();
+            TextWriter synced = sim.Log = TextWriter.Synchronized(log);
+            Settings.Default.SetInstrumentModelCole = (int)Product.MODEL.BT4560;
+            Settings.Default.SetColeFreqList = "1000";
+            Settings.Default.SetColeLoggingEnable = true;
+            Settings.Default.SetColeSaveDirectory = Path.Combine(TestEnv.Home, "missing");
+            Func<string, int> count = end => { lock (synced) return log.ToString().Split('\n').Count(l => l.TrimEnd().EndsWith(end)); };
+            try
+            {
+                TestEnv.Ui(() =>
+                {
+                    using (MessageBoxes boxes = new MessageBoxes())
+                    {
+                        Sweep();
+                        Assert.Equal(new[] { Resources.MsgSetFileExistError }, boxes.Texts);
+                        Assert.True(count(" connected") > 0);
+                        TestEnv.WaitUntil(() => count(" closed") == count(" connected"), 3000);
+                    }
+                });
+            }
+            finally
+            {
+                sim.Stop();
+            }
+        }
+
+        [Fact]
         public void LoggingStopsByCountAndWritesItsLogIntoTheColeFolder()
         {
             string dir = Prepare("1", "1");
