@@ -189,16 +189,15 @@ namespace xe325Appli
                     coleForm.List.ColeListClear();
                 }
             } while ( !cToken.IsCancellationRequested );
-            // If closing fails, the log file is left unclosed and that error is reported instead
-            // of the result.
+            if (cw != null)
+            {
+                cw.Close();
+            }
+            // If closing fails, that error is reported instead of the result.
             if ( !meas_cole.Close() )
             {
                 coleForm.MeasEnd(meas_cole.ErrorMsg);
                 return;
-            }
-            if (cw != null)
-            {
-                cw.Close();
             }
             coleForm.MeasEnd(result);
         }
