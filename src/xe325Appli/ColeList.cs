@@ -156,11 +156,11 @@ namespace xe325Appli
 				}
 			}
 		}
-		public void SaveCsv( string fp)
+		public bool SaveCsv( string fp)
 		{
 			var cw = new CsvWriter(fp);
 			var str = new List<string>();
-			cw.OutputHeader();
+			bool result = cw.OutputHeader();
 
 			// 表題
 			str.Clear();
@@ -171,7 +171,7 @@ namespace xe325Appli
 					str.Add(coleForm.Dt.Columns[i].ToString());
 				}
 			}
-			cw.WriteLine(str);
+			result &= cw.WriteLine(str);
 			
 			// 測定データ
 			for ( int row = 0 ; row <= coleForm.Dt.Rows.Count - 1 ; row++ )
@@ -188,9 +188,10 @@ namespace xe325Appli
 						str.Add( null );
 					}
 				}
-				cw.WriteLine(str);
+				result &= cw.WriteLine(str);
 			}
 			cw.Close();
+			return result;
 		}
 		public bool SaveLogHeader(ref CsvWriter cw)
 		{

@@ -411,7 +411,10 @@ namespace xe325Appli
                     return;
                 }
             }
-            List.SaveCsv(fn);
+            if (!List.SaveCsv(fn))
+            {
+                MessageBox.Show(String.Format(Properties.Resources.MsgFileWriteError, "CSV"), Properties.Resources.StrAppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
     }
 }
