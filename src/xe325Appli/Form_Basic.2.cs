@@ -417,7 +417,7 @@ namespace xe325Appli
         //複数更新対応
         public void OcvCalInitCoef(BasicMeasData bmData)
         {
-            bMeasData.dt_cal = bMeasData.dt_logging;
+            bmData.dt_cal = bmData.dt_logging;
 
             //標準抵抗の値を計算
             bmData.CalValue = GetOcvValue(bmData);
