@@ -463,8 +463,6 @@ namespace xe325Appli
                                 {
                                     bMeasData.CcFilterCount[index] = 0;
 
-                                    //ロギングフラグをONにする
-                                    bMeasData.FlagLogging[index] = true;
                                     //LoggingCountを0に
                                     bMeasData.LoggingCount[index] = 0;
                                     //始点の時間を記録
@@ -536,8 +534,8 @@ namespace xe325Appli
                                             {
                                                 flagRetry = true;
                                                 // With flagRetry set, this break skips the rest of
-                                                // the cycle. FlagLogging is already true and no
-                                                // writer was created for this slot.
+                                                // the cycle. FlagLogging stays false, so the file is
+                                                // opened once the channel passes the filter again.
                                                 break;
                                             }
                                             else
@@ -572,6 +570,8 @@ namespace xe325Appli
                                     // The second argument is false, so the new file is started
                                     // fresh with a header.
                                     cw[i] = new CsvWriter(filePathLogging[i], false);
+                                    //ロギングフラグをONにする
+                                    bMeasData.FlagLogging[index] = true;
                                     cw[i].OutputHeader();
                                     CsvOutputInfo(cw[i], index + 1, index + 1);
                                     CsvOutputColumn(cw[i], index + 1, index + 1);

@@ -522,6 +522,17 @@ namespace xe325Appli.Tests
                 Assert.Equal(new[] { "1" }, Rows(files[1]).Select(r => r[0]));
                 Assert.Equal("0:00:00", Rows(files[1])[0][2]);
                 Assert.Empty(boxes.Texts);
+
+                // The name of a channel's new file is taken by a read-only file: No ends the run.
+                for (int s = 0; s < 10; s++)
+                {
+                    string taken = Path.Combine(dir, "CH1_" + DateTime.Now.AddSeconds(s).ToString("yyyyMMdd_HHmmss") + "_cell_A.csv");
+                    File.WriteAllText(taken, "");
+                    File.SetAttributes(taken, FileAttributes.ReadOnly);
+                }
+                boxes.Answer = DialogResult.No;
+                LogUntilEnd(form);
+                Assert.Single(boxes.Texts);
             });
             // The comments are kept for the next start.
             Assert.Equal("cell/A", Settings.Default.LoggingCommentCh[0]);
