@@ -161,11 +161,14 @@ namespace xe325Appli
                             CsvReader csvReader = new CsvReader();
                             if (csvReader.IsFileLocked(filePathLogging[i]))
                             {
+                                // The files already opened for earlier channels are closed.
+                                Array.ForEach(cw, w => w?.Close());
                                 ErrorFileLocked(false, false, filePathLogging[i]);
                                 return;
                             }
                             if (csvReader.IsFileReadOnly(filePathLogging[i]))
                             {
+                                Array.ForEach(cw, w => w?.Close());
                                 ErrorFileReadOnly(false, false, filePathLogging[i]);
                                 return;
                             }
