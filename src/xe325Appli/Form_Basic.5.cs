@@ -522,18 +522,19 @@ namespace xe325Appli
 				// OCVチャネルの測定結果が保存されているか確認する
 				if (CommonFunc.IsOcvMeas()) {
 					// Data columns start after three fixed columns. offsetColumnCount is the
-					// number of measurement columns per channel for the model, so column 3 + count
-					// is channel 1's OCV voltage. For example, 3 + 5 = 8 on IM3536.
+					// number of measurement columns per channel for the model, as in the column
+					// titles, so column 3 + count is channel 1's OCV voltage. For example,
+					// 3 + 4 = 7 on IM3536.
 					int offsetColumn = 3;
 					int offsetColumnCount = 2;
 					if ((Product.MODEL)Properties.Settings.Default.SetInstrumentModelBasic == (Product.MODEL.BT3562)) {
 						offsetColumnCount = 2;
 					}
 					else if ((Product.MODEL)Properties.Settings.Default.SetInstrumentModelBasic == (Product.MODEL.IM3536)) {
-						offsetColumnCount = 5;
+						offsetColumnCount = 4;
 					}
 					else if ((Product.MODEL)Properties.Settings.Default.SetInstrumentModelBasic == (Product.MODEL.IM3590)) {
-						offsetColumnCount = 5;
+						offsetColumnCount = (Properties.Settings.Default.SetInstrumentNotUseIM3590Batt == false) ? 5 : 4;
 					}
 					else if ((Product.MODEL)Properties.Settings.Default.SetInstrumentModelBasic == Product.MODEL.BT4560 ||
 					         (Product.MODEL)Properties.Settings.Default.SetInstrumentModelBasic == Product.MODEL.XE505) {
@@ -625,7 +626,11 @@ namespace xe325Appli
 							astr_datas.Add(""); // 測定機能1_3項目目
 							astr_datas.Add(""); // 測定機能2
 							astr_datas.Add(""); // 測定機能2_3項目目
-							astr_datas.Add(""); // バッテリ電圧
+							// The battery voltage column exists only as in the data row below.
+							if (((Product.MODEL)Properties.Settings.Default.SetInstrumentModelBasic == Product.MODEL.IM3590)
+							    && (Properties.Settings.Default.SetInstrumentNotUseIM3590Batt == false)) {
+								astr_datas.Add(""); // バッテリ電圧
+							}
 							break;
 						case (Product.MODEL.DM7275):
 							astr_datas.Add(""); // 測定機能1

@@ -916,6 +916,24 @@ namespace xe325Appli.Tests
                     Assert.Equal(form.list[3].ValueStr[1], rows[1].Last());
                 }
                 Assert.DoesNotContain(Resources.MsgCsvCodeError, boxes.Texts);
+
+                // IM3536 in OCV mode from channel 2, with first values: the first-value row has
+                // the header's columns, and the next save reads the first values back from it.
+                Settings.Default.SetInstrumentModelBasic = (int)MODEL.IM3536;
+                Settings.Default.SetBasicOCV = true;
+                Settings.Default.SetBasicStartCH = "2";
+                ApplySettings();
+                string ocv = Path.Combine(Settings.Default.SetBasicSaveDirectory, "ocv.csv");
+                OneShot(form);
+                Button(form, "buttonSetInitValue").PerformClick();
+                OneShot(form);
+                Save(form, ocv);
+                Save(form, ocv);
+                string[] columns = Lines(ocv).First(l => l.StartsWith("No.")).Split(',');
+                List<string[]> ocvRows = Rows(ocv);
+                Assert.All(ocvRows, r => Assert.Equal(columns.Length, r.Length));
+                int v1st = Array.IndexOf(columns, "CH3 " + Resources.StrFileV1st + " [V]");
+                Assert.Equal(ocvRows[0][v1st], ocvRows[2][v1st]);
             });
         }
 
