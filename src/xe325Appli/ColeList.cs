@@ -245,8 +245,7 @@ namespace xe325Appli
 			}
 			// Flushing after every pass keeps the log file current in case the program stops
 			// mid-run.
-			cw.Flush();
-			return true;
+			return cw.Flush();
 		}
 	}
 }

@@ -133,10 +133,10 @@ namespace xe325Appli
         }
 
         // ファイルアクセスできた時点でFlushするように変更する xe573 2019.1.15
-        public void Flush()
+        public bool Flush()
         {
             // Retries a failing flush every DEF_RETRY_INTERVAL_ms. After 101 failures, about 10 s,
-            // it gives up without reporting.
+            // it gives up and returns false.
             int num = 0;
             while (true)
             {
@@ -148,24 +148,29 @@ namespace xe325Appli
                 {
                     Thread.Sleep(DEF_RETRY_INTERVAL_ms);
                     num++;
-                    if (num > DEF_RETRY_INTERVAL_ms) break;
+                    if (num > DEF_RETRY_INTERVAL_ms) return false;
                     continue;
                 }
                 break;
             }
+            return true;
 		}
 
         /// <summary>
         /// 終了処理
         /// </summary>
-        public void Close()
+        public bool Close()
         {
             try
             {
-                // Errors on close, including the final flush, are swallowed.
+                // An error on close, including the final flush, returns false.
                 sw.Close();
             }
-            catch (Exception) { }
+            catch (Exception)
+            {
+                return false;
+            }
+            return true;
         }
 
         public bool OutputHeader()

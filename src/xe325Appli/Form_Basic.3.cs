@@ -792,7 +792,7 @@ namespace xe325Appli
                         {
                             // Each row is flushed, so everything logged up to a crash or a power
                             // loss stays on disk.
-                            cw.Flush();
+                            ret = cw.Flush();
                         }
                     }
                     if (ret == false)

@@ -814,7 +814,7 @@ namespace xe325Appli
                             bool flag = cw[i].WriteLine(dt);
                             if (flag)
                             {
-                                cw[i].Flush();
+                                flag = cw[i].Flush();
                             }
 
                             if (!flag)

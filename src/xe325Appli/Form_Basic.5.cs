@@ -772,7 +772,10 @@ namespace xe325Appli
 			}
             // 測定データ行の書き込み
             csw.WriteLine(astr_datas);
-			csw.Close();
+			// The rows reach the file when it is closed, so a failed close is reported.
+			if (csw.Close() == false) {
+				ErrorFileWrite(true);
+			}
 		}
 	}
 }

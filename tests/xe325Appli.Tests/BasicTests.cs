@@ -5,6 +5,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using DeviceSim;
 using Product;
@@ -255,6 +256,9 @@ namespace xe325Appli.Tests
             }
         }
 
+        [DllImport("libc")]
+        static extern int symlink(string target, string link);
+
         [Fact]
         public void OneShotFillsEveryTileOfTheRangeAndStopEndsIt()
         {
@@ -403,6 +407,18 @@ namespace xe325Appli.Tests
                 Assert.Equal(new[] { "1" }, TakeRows(dir).Select(r => r[0]));
                 Assert.True(Button(form, "button1shotStart").Enabled);
                 Assert.Empty(boxes.Texts);
+
+                // On a full disk the flush of the first row fails: the run ends with the write
+                // error. A writer's close reports the failing final flush.
+                for (int s = 0; s < 10; s++)
+                {
+                    symlink("/dev/full", Path.Combine(dir, DateTime.Now.AddSeconds(s).ToString("yyyyMMdd_HHmmss") + ".csv"));
+                }
+                LogUntilEnd(form);
+                Assert.Equal(new[] { string.Format(Resources.MsgFileWriteError, "CSV") }, boxes.Texts);
+                CsvWriter full = new CsvWriter("/dev/full");
+                full.WriteLine("1");
+                Assert.False(full.Close());
             });
         }
 
