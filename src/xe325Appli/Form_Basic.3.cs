@@ -414,23 +414,37 @@ namespace xe325Appli
             }
 
             // 開始前:キャリブレーション
+            // A failed reference measurement is asked about as in the cycles. On a retry flagCal
+            // stays false, so the first cycle measures it again after reconnecting.
+            bool flagCal = true;
             if (IsOcvCalibration())
             {
                 // 計測
                 if (cToken.IsCancellationRequested == false)
                 {
                     // 記録用の計測
-                    await Task.Run(() =>
+                    flagCal = await Task.Run(() =>
                     {
                         return OcvCalMeas(calCH);
                     }, cToken);
                 }
 
-                // 各チャネルの初期値から(FlgEnabledとffExpが更新される)
-                bMeasData.dt_logging = DateTime.Now;
+                if (flagCal == true)
+                {
+                    // 各チャネルの初期値から(FlgEnabledとffExpが更新される)
+                    bMeasData.dt_logging = DateTime.Now;
 
-                // 係数初期化
-                OcvCalInitCoef(bMeasData);
+                    // 係数初期化
+                    OcvCalInitCoef(bMeasData);
+                }
+                else if (MessageBox.Show(meas_basic.ErrorMsg + Environment.NewLine + Properties.Resources.MsgCheckRetry, Properties.Resources.StrAppName, MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.Yes)
+                {
+                    flagRetry = true;
+                }
+                else
+                {
+                    cancelTokenSource.Cancel();
+                }
             }
 
             // Each pass is one logging cycle over all channels. The loop ends only through break:
@@ -560,7 +574,7 @@ namespace xe325Appli
 
                 // 係数判定経過時間がある場合は指定周期を再計算して、計測前にキャリブレーションを挿入               
                 if (IsOcvCalibration()
-                    && OcvCalCheckTiming(bMeasData)
+                    && ((flagCal == false) || OcvCalCheckTiming(bMeasData))
                     && (cToken.IsCancellationRequested == false)
                     )
                     {
@@ -590,6 +604,7 @@ namespace xe325Appli
 
                     // 各チャネルの初期値から(FlgEnabledとffExpが更新される)
                     OcvCalInitCoef(bMeasData);
+                    flagCal = true;
                 }
 
                 // 上下限判定用リストクリア

@@ -202,19 +202,34 @@ namespace xe325Appli
                 }, cToken);
             }
 
+            // A failed reference measurement is asked about as in the cycles. On a retry flagCal
+            // stays false, so the first cycle measures it again after reconnecting.
+            bool flagCal = true;
             if (IsOcvCalibration())
             {
                 if (!cToken.IsCancellationRequested)
                 {
-                    await Task.Run(() =>
+                    flagCal = await Task.Run(() =>
                     {
                         return OcvCalMeas(calCH);
                     }, cToken);
                 }
 
-                // Gives the calibration timing a reference time before the first cycle.
-                bMeasData.dt_logging = DateTime.Now;
-                OcvCalInitCoef(bMeasData);
+                if (flagCal)
+                {
+                    // Gives the calibration timing a reference time before the first cycle.
+                    bMeasData.dt_logging = DateTime.Now;
+                    OcvCalInitCoef(bMeasData);
+                }
+                else if (MessageBox.Show(meas_basic.ErrorMsg + Environment.NewLine + Properties.Resources.MsgCheckRetry,
+                    Properties.Resources.StrAppName, MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.Yes)
+                {
+                    flagRetry = true;
+                }
+                else
+                {
+                    cancelTokenSource.Cancel();
+                }
             }
 
             // One pass is one logging cycle over all channels. It ends only through break, after
@@ -348,9 +363,9 @@ namespace xe325Appli
                                         bMeasData.dt_ep.Seconds.ToString("00");
                 labelElapsedTime.Refresh();
 
-                // Calibration is measured again only when OcvCalCheckTiming says so, and before
-                // any channel in this cycle.
-                if (IsOcvCalibration() && OcvCalCheckTiming(bMeasData))
+                // Calibration is measured again only when OcvCalCheckTiming says so or the one
+                // before the first cycle failed, and before any channel in this cycle.
+                if (IsOcvCalibration() && (!flagCal || OcvCalCheckTiming(bMeasData)))
                 {
                     if (!cToken.IsCancellationRequested)
                     {
@@ -383,6 +398,7 @@ namespace xe325Appli
                         }
 
                         OcvCalInitCoef(bMeasData);
+                        flagCal = true;
                     }
                 }
 

@@ -256,6 +256,30 @@ namespace xe325Appli.Tests
             }
         }
 
+        /// <summary>The simulated instrument whose first trigger fails.</summary>
+        sealed class FailFirstDummy : BasicDummy
+        {
+            int triggers;
+
+            public override bool CmdTrgMeasure()
+            {
+                return triggers++ > 0 && base.CmdTrgMeasure();
+            }
+        }
+
+        /// <summary>Measure.Basic opening one FailFirstDummy on every connection.</summary>
+        sealed class FailFirstBasic : Measure.Basic
+        {
+            readonly FailFirstDummy dummy = new FailFirstDummy();
+
+            public override bool Open()
+            {
+                base.Open();
+                instrument = dummy;
+                return true;
+            }
+        }
+
         [DllImport("libc")]
         static extern int symlink(string target, string link);
 
@@ -665,6 +689,16 @@ namespace xe325Appli.Tests
                 Assert.Equal(rows[2][4], grid.Rows[0].Cells["P1"].Value);
                 Assert.Equal(rows[0][4], grid.Rows[0].Cells["V1st"].Value);
                 Assert.Empty(boxes.Texts);
+
+                // A file per channel, and the reference measurement before the first cycle fails:
+                // Yes measures it again, and the channels are calibrated.
+                Settings.Default.SetBasicSavePerCH = true;
+                ApplySettings();
+                typeof(Form_Basic).GetField("meas_basic", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, new FailFirstBasic());
+                boxes.Answer = DialogResult.Yes;
+                LogUntilEnd(form);
+                Assert.Single(boxes.Texts);
+                Assert.InRange(Num(grid.Rows[0].Cells["P1"].Value), 3.599, 3.601);
             });
         }
 
