@@ -190,7 +190,7 @@ namespace xe325Appli
 				}
 				result &= cw.WriteLine(str);
 			}
-			cw.Close();
+			result &= cw.Close();
 			return result;
 		}
 		public bool SaveLogHeader(ref CsvWriter cw)
