@@ -7,7 +7,7 @@ using xe325Appli.Properties;
 namespace xe325Appli
 {
     //----------------------
-    // ‚»‚Ì‘¼w’è
+    // Settings dialog
     //----------------------
     public class Form_Set : Form_Master
     {
@@ -68,14 +68,14 @@ namespace xe325Appli
         private Button buttonCancel;
         
         //================================
-        // ˆÈ‰ºAŠÖ”
+        // Methods
         //================================
 
         public Form_Set()
         {
         
             //--------------
-            // ‰Šú‰»ˆ—
+            // Build the dialog and its pages
             //--------------
             FormCommon.Initialise();
             InitializeComponent();
@@ -106,7 +106,7 @@ namespace xe325Appli
             int index = Properties.SetNotSave.Default.SetPage;
 
             //----------------------------
-            // ‘O‰ñ‚Ì‘I‘ğ€–Ú‚Ì•\¦
+            // Show the page selected last time
             //----------------------------
             if (index < listBoxSet.Items.Count)
             {
@@ -120,7 +120,7 @@ namespace xe325Appli
             keybuf = "";
 
             // While a measurement is running, every page is read-only.
-            if (Properties.SetNotSave.Default.MeasStart) // BÛê
+            if (Properties.SetNotSave.Default.MeasStart)
             {
                 ctrl_general.Enabled = false;
                 ctrl_instrument.Enabled = false;
@@ -133,25 +133,25 @@ namespace xe325Appli
 
         }
 
-        // ‚»‚Ì‘¼Ú×İ’èƒtƒH[ƒ€ƒ[ƒh
+        // Dialog load
         private void Form_Set_Load(object sender, EventArgs e)
         {
         }
 
-        // ƒtƒH[ƒ€•Â‚¶
+        // Dialog closing
         private void Form_Set_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Remembered so the next opening starts on the same page.
             Properties.SetNotSave.Default.SetPage = listBoxSet.SelectedIndex;
         }
 
-        // “K—p
+        // OK: check the shown pages, then apply and save
         private void buttonOK_Click(object sender, EventArgs e)
         {
             TextBox newtbox = null;
 
             // Closes the dialog without saving anything.
-            if (Properties.SetNotSave.Default.MeasStart) // BÛê
+            if (Properties.SetNotSave.Default.MeasStart)
             {
                 DialogResult = DialogResult.OK;
                 return;
@@ -162,9 +162,9 @@ namespace xe325Appli
             DialogResult = DialogResult.None;
 
             //================
-            // •\¦‚ğXV
+            // Check each page that has been shown
             //================
-            // ƒ[ƒh‚µ‚ÄA•Ï‰»‚ª‚ ‚Á‚½ê‡
+            // General page, if it has been shown
             if (flagLoadGeneral)
             {
                 // Pages are checked in list order. The first page that returns a TextBox is shown,
@@ -178,7 +178,7 @@ namespace xe325Appli
                 }
             }
 
-            // ƒ[ƒh‚µ‚ÄA•Ï‰»‚ª‚ ‚Á‚½ê‡
+            // Instrument page, if it has been shown
             if (flagLoadInstrument)
             {
                 newtbox = ctrl_instrument.UCtrl_SetInstrument_Update(ref flag);
@@ -191,7 +191,7 @@ namespace xe325Appli
                 }
             }
 
-            // ƒ[ƒh‚µ‚ÄA•Ï‰»‚ª‚ ‚Á‚½ê‡
+            // Communication page, if it has been shown
             if (flagLoadComm)
             {
                 newtbox = ctrl_comm.UCtrl_SetComm_Update(ref flag);
@@ -204,7 +204,7 @@ namespace xe325Appli
                 }
             }
 
-            // ƒ[ƒh‚µ‚ÄA•Ï‰»‚ª‚ ‚Á‚½ê‡
+            // Basic page, if it has been shown
             if (flagLoadBasic)
             {
                 newtbox = ctrl_basic.UCtrl_SetBasic_Update(ref flag);
@@ -217,7 +217,7 @@ namespace xe325Appli
                 }
             }
 
-            // ƒ[ƒh‚µ‚ÄA•Ï‰»‚ª‚ ‚Á‚½ê‡
+            // Basic comparator page, if it has been shown
             if (flagLoadBasicComp)
             {
                 newtbox = ctrl_basic_comp.UCtrl_SetBasicComp_Update(ref flag);
@@ -230,7 +230,7 @@ namespace xe325Appli
                 }
             }
 
-            // ƒ[ƒh‚µ‚ÄA•Ï‰»‚ª‚ ‚Á‚½ê‡
+            // Cole page, if it or the instrument page has been shown
             if (flagLoadCole || flagLoadInstrument)
             {
                 newtbox = null;
@@ -257,7 +257,7 @@ namespace xe325Appli
                 }
             }
 
-            // ƒ[ƒh‚µ‚ÄA•Ï‰»‚ª‚ ‚Á‚½ê‡
+            // Etc page, if it has been shown
             if (flagLoadEtc)
             {
                 newtbox = ctrl_etc.UCtrl_SetEtc_Update(ref flag);
@@ -271,31 +271,31 @@ namespace xe325Appli
             }
 
             //-------------------------------
-            // “K—pƒ{ƒ^ƒ“‚ª‰Ÿ‚³‚ê‚½ê‡ÛÀÛ‚É“K—p
+            // Every shown page passed: apply
             //-------------------------------
             Properties.SetNotSave.Default.SetFlagDispRefresh = flag;
 
             // Only Settings.Default is saved here.
-            Settings.Default.Save();        // •Û‘¶iƒpƒXw’è•s—v‚Å•Û‘¶j
+            Settings.Default.Save();
 
-            DialogResult = DialogResult.OK;        // ƒEƒBƒ“ƒhƒE•Â‚¶
+            DialogResult = DialogResult.OK;        // Closes the dialog
         }
 
-        // ƒLƒƒƒ“ƒZƒ‹
+        // Cancel
         private void buttonCancel_Click(object sender, EventArgs e)
         {
         }
 
-        // ”’l‚Ì•ÏX
+        // Page selection changed
         private void listBoxSet_SelectedIndexChanged(object sender, EventArgs e)
         {
             //-------------------
-            // •Ê•\¦‚Ö@©“®”jŠü
+            // Scroll back to the top
             //-------------------
             panelSet.AutoScrollPosition = new Point(0, 0);
 
             //-------------
-            // ˆê’U”ñ•\¦
+            // Hide every page first
             //-------------
             ctrl_general.Visible = false;
             ctrl_instrument.Visible = false;
@@ -307,7 +307,7 @@ namespace xe325Appli
 
 
             //-------------
-            // •\¦ØÀ°ÄØ
+            // Show the selected page
             //-------------
             switch ((SET_PAGE)listBoxSet.SelectedIndex)
             {
@@ -368,7 +368,7 @@ namespace xe325Appli
             }
         }
 
-        // ”’l‚Ì•ÏX‚É‚¨‚¢‚Ä€–Ú‚ÌƒŠƒXƒg
+        // Draws one item of the page list
         private void listBoxSet_DrawItem(object sender, DrawItemEventArgs e)
         {
             // The index is -1 when the list has no items to draw.
@@ -386,7 +386,7 @@ namespace xe325Appli
             sf.LineAlignment = StringAlignment.Center;
 
             //--------------------
-            // € –ÚŒ©o‚µ•\¦
+            // Item title
             //--------------------
             e.Graphics.DrawString(
                 listBoxSet.Items[e.Index].ToString(),
@@ -401,7 +401,7 @@ namespace xe325Appli
             e.DrawFocusRectangle();
 
             //--------------------
-            // ‹«ŠEü‚ğˆø‚­
+            // Separator line under the item
             //--------------------
             e.Graphics.DrawLine(Pens.DarkGray,
                 e.Bounds.X,
