@@ -50,7 +50,7 @@ namespace xe325Appli
         bool flagLoadCole;
         bool flagLoadEtc;
         // Kept across refused OKs: pages checked before the refused one have already written their settings.
-        bool flag;
+        bool flagDispRefresh;
         /// <summary>
         /// Holds every key typed since the dialog opened, and is never trimmed. A keyword only
         /// matches if it is the first thing typed.
@@ -169,7 +169,7 @@ namespace xe325Appli
             {
                 // Pages are checked in list order. The first page that returns a TextBox is shown,
                 // its field gets focus, and nothing is saved.
-                newtbox = ctrl_general.UCtrl_SetGeneral_Update(ref flag);
+                newtbox = ctrl_general.UCtrl_SetGeneral_Update(ref flagDispRefresh);
                 if (newtbox != null)
                 {
                     listBoxSet.SetSelected((int)SET_PAGE.GENERAL, true);
@@ -181,7 +181,7 @@ namespace xe325Appli
             // Instrument page, if it has been shown
             if (flagLoadInstrument)
             {
-                newtbox = ctrl_instrument.UCtrl_SetInstrument_Update(ref flag);
+                newtbox = ctrl_instrument.UCtrl_SetInstrument_Update(ref flagDispRefresh);
                 
                 if (newtbox != null)
                 {
@@ -194,7 +194,7 @@ namespace xe325Appli
             // Communication page, if it has been shown
             if (flagLoadComm)
             {
-                newtbox = ctrl_comm.UCtrl_SetComm_Update(ref flag);
+                newtbox = ctrl_comm.UCtrl_SetComm_Update(ref flagDispRefresh);
                 
                 if (newtbox != null)
                 {
@@ -207,7 +207,7 @@ namespace xe325Appli
             // Basic page, if it has been shown
             if (flagLoadBasic)
             {
-                newtbox = ctrl_basic.UCtrl_SetBasic_Update(ref flag);
+                newtbox = ctrl_basic.UCtrl_SetBasic_Update(ref flagDispRefresh);
                 
                 if (newtbox != null)
                 {
@@ -220,7 +220,7 @@ namespace xe325Appli
             // Basic comparator page, if it has been shown
             if (flagLoadBasicComp)
             {
-                newtbox = ctrl_basic_comp.UCtrl_SetBasicComp_Update(ref flag);
+                newtbox = ctrl_basic_comp.UCtrl_SetBasicComp_Update(ref flagDispRefresh);
                 
                 if (newtbox != null)
                 {
@@ -238,7 +238,7 @@ namespace xe325Appli
                 if (flagLoadCole)
                 {
                     ctrl_cole.model = ctrl_instrument.modelCole;
-                    newtbox = ctrl_cole.UCtrl_SetCole_Update(ref flag);
+                    newtbox = ctrl_cole.UCtrl_SetCole_Update(ref flagDispRefresh);
                 }
 
                 if (newtbox == null)
@@ -260,7 +260,7 @@ namespace xe325Appli
             // Etc page, if it has been shown
             if (flagLoadEtc)
             {
-                newtbox = ctrl_etc.UCtrl_SetEtc_Update(ref flag);
+                newtbox = ctrl_etc.UCtrl_SetEtc_Update(ref flagDispRefresh);
                 
                 if (newtbox != null)
                 {
@@ -273,7 +273,7 @@ namespace xe325Appli
             //-------------------------------
             // Every shown page passed: apply
             //-------------------------------
-            Properties.SetNotSave.Default.SetFlagDispRefresh = flag;
+            Properties.SetNotSave.Default.SetFlagDispRefresh = flagDispRefresh;
 
             // Only Settings.Default is saved here.
             Settings.Default.Save();
