@@ -25,7 +25,6 @@ namespace xe325Appli
 
         private void UCtrl_SetEtc_VisibleChanged(object sender, EventArgs e)
         {
-            bool isVisible = Visible;
         }
         /// <summary>
         /// Writes the four check states back to SetNotSave. It always returns null and never

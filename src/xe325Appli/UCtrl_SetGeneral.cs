@@ -41,7 +41,6 @@ namespace xe325Appli
 
         private void UCtrl_SetGeneral_VisibleChanged(object sender, EventArgs e)
         {
-            bool isVisible = Visible;
         }
 
         /// <summary>
