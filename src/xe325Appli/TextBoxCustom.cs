@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using xe325Appli.Properties;
 
@@ -91,7 +92,7 @@ namespace xe325Appli
             base.OnKeyPress(e);
 
             // Clipboard shortcuts skip the filter, so pasted text is only caught by InputCheck.
-            if (System.Linq.Enumerable.Contains(charsToAllow,e.KeyChar))       // Copy/Paste へのキー入力は常に有効
+            if (charsToAllow.Contains(e.KeyChar))       // Copy/Paste へのキー入力は常に有効
             {
                 return;
             }
@@ -116,7 +117,7 @@ namespace xe325Appli
                     break;
             }
             // Any other key is swallowed.
-            if (!System.Linq.Enumerable.Contains(StrFilter, e.KeyChar))
+            if (!StrFilter.Contains(e.KeyChar))
             {
                 e.Handled = true;
             }
