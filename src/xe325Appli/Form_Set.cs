@@ -426,7 +426,7 @@ namespace xe325Appli
                 Properties.SetNotSave.Default.SetEtc = true;
                 // Only valid after the Add, because ETC is index 6.
                 listBoxSet.SetSelected((int)SET_PAGE.ETC, true);
-                System.Windows.Forms.SendKeys.Send("O");
+                SendKeys.Send("O");
                 return;
             }
             else if (keybuf == SPECIAL_KEYWORD)
