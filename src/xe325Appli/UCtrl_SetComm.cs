@@ -42,12 +42,12 @@ namespace xe325Appli {
             com.GetComportNames();
 
             //スキャナのインターフェース
-            radioButtonScannerRs232c.Checked = Properties.Settings.Default.SetCommScannerInterface == 0;
+            radioButtonScannerRs232c.Checked = Properties.Settings.Default.SetCommScannerInterface == (int)Product.COMMTYPE.RS232C;
             // Interface codes are 0 = RS-232C, 1 = USB and 2 = LAN, the same codes Update writes
             // back. A saved value outside these leaves every button unchecked, and Update then
             // stores 2.
-            radioButtonScannerUsb.Checked = Properties.Settings.Default.SetCommScannerInterface == 1;
-            radioButtonScannerLan.Checked = Properties.Settings.Default.SetCommScannerInterface == 2;
+            radioButtonScannerUsb.Checked = Properties.Settings.Default.SetCommScannerInterface == (int)Product.COMMTYPE.USB;
+            radioButtonScannerLan.Checked = Properties.Settings.Default.SetCommScannerInterface == (int)Product.COMMTYPE.LAN;
 
             //LegacyPCなら"ハブ"デバイス、CompatblePCなら"シリアルポート"ドライバのコムポート
             comboBoxScannerRs232cPort.DataSource = com.GetComportNamesLegacy();
@@ -96,10 +96,10 @@ namespace xe325Appli {
 
             ///BT3562
             //BT3562のインターフェース
-            radioButtonBT3562Rs232c.Checked = Properties.Settings.Default.SetCommBt3562Interface == 0;
+            radioButtonBT3562Rs232c.Checked = Properties.Settings.Default.SetCommBt3562Interface == (int)Product.COMMTYPE.RS232C;
             // This meter has no USB option, so code 1 is never written for it and would leave both
             // buttons unchecked.
-            radioButtonBT3562Lan.Checked = Properties.Settings.Default.SetCommBt3562Interface == 2;
+            radioButtonBT3562Lan.Checked = Properties.Settings.Default.SetCommBt3562Interface == (int)Product.COMMTYPE.LAN;
 
             //LegacyPCなら"ハブ"デバイス、CompatblePCなら"シリアルポート"ドライバのコムポート
             comboBoxBT3562Rs232cPort.DataSource = com.GetComportNamesLegacy();
@@ -112,9 +112,9 @@ namespace xe325Appli {
 
             ///BT4560
             //BT4560のインターフェース
-            radioButtonBT4560Rs232c.Checked = Properties.Settings.Default.SetCommBt4560Interface == 0;
-            radioButtonBT4560Usb.Checked = Properties.Settings.Default.SetCommBt4560Interface == 1;
-            radioButtonBT4560Lan.Checked = Properties.Settings.Default.SetCommBt4560Interface == 2;
+            radioButtonBT4560Rs232c.Checked = Properties.Settings.Default.SetCommBt4560Interface == (int)Product.COMMTYPE.RS232C;
+            radioButtonBT4560Usb.Checked = Properties.Settings.Default.SetCommBt4560Interface == (int)Product.COMMTYPE.USB;
+            radioButtonBT4560Lan.Checked = Properties.Settings.Default.SetCommBt4560Interface == (int)Product.COMMTYPE.LAN;
 
             //LegacyPCなら"ハブ"デバイス、CompatblePCなら"シリアルポート"ドライバのコムポート
             comboBoxBT4560Rs232cPort.DataSource = com.GetComportNamesLegacy();
@@ -134,9 +134,9 @@ namespace xe325Appli {
 
             ///IM3590
             //IM3590のインターフェース
-            radioButtonIM3590Rs232c.Checked = Properties.Settings.Default.SetCommIm3590Interface == 0;
-            radioButtonIM3590Usb.Checked = Properties.Settings.Default.SetCommIm3590Interface == 1;
-            radioButtonIM3590Lan.Checked = Properties.Settings.Default.SetCommIm3590Interface == 2;
+            radioButtonIM3590Rs232c.Checked = Properties.Settings.Default.SetCommIm3590Interface == (int)Product.COMMTYPE.RS232C;
+            radioButtonIM3590Usb.Checked = Properties.Settings.Default.SetCommIm3590Interface == (int)Product.COMMTYPE.USB;
+            radioButtonIM3590Lan.Checked = Properties.Settings.Default.SetCommIm3590Interface == (int)Product.COMMTYPE.LAN;
 
             //LegacyPCなら"ハブ"デバイス、CompatblePCなら"シリアルポート"ドライバのコムポート
             comboBoxIM3590Rs232cPort.DataSource = com.GetComportNamesLegacy();
@@ -166,9 +166,9 @@ namespace xe325Appli {
 
             ///IM3536
             //IM3536のインターフェース
-            radioButtonIM3536Rs232c.Checked = Properties.Settings.Default.SetCommIm3536Interface == 0;
-            radioButtonIM3536Usb.Checked = Properties.Settings.Default.SetCommIm3536Interface == 1;
-            radioButtonIM3536Lan.Checked = Properties.Settings.Default.SetCommIm3536Interface == 2;
+            radioButtonIM3536Rs232c.Checked = Properties.Settings.Default.SetCommIm3536Interface == (int)Product.COMMTYPE.RS232C;
+            radioButtonIM3536Usb.Checked = Properties.Settings.Default.SetCommIm3536Interface == (int)Product.COMMTYPE.USB;
+            radioButtonIM3536Lan.Checked = Properties.Settings.Default.SetCommIm3536Interface == (int)Product.COMMTYPE.LAN;
 
             //LegacyPCなら"ハブ"デバイス、CompatblePCなら"シリアルポート"ドライバのコムポート
             comboBoxIM3536Rs232cPort.DataSource = com.GetComportNamesLegacy();
@@ -196,9 +196,9 @@ namespace xe325Appli {
 
             ///DM7275
             //DM7275のインターフェース
-            radioButtonDM7275Rs232c.Checked = Properties.Settings.Default.SetCommDm7275Interface == 0;
-            radioButtonDM7275Usb.Checked = Properties.Settings.Default.SetCommDm7275Interface == 1;
-            radioButtonDM7275Lan.Checked = Properties.Settings.Default.SetCommDm7275Interface == 2;
+            radioButtonDM7275Rs232c.Checked = Properties.Settings.Default.SetCommDm7275Interface == (int)Product.COMMTYPE.RS232C;
+            radioButtonDM7275Usb.Checked = Properties.Settings.Default.SetCommDm7275Interface == (int)Product.COMMTYPE.USB;
+            radioButtonDM7275Lan.Checked = Properties.Settings.Default.SetCommDm7275Interface == (int)Product.COMMTYPE.LAN;
 
             //LegacyPCなら"ハブ"デバイス、CompatblePCなら"シリアルポート"ドライバのコムポート
             comboBoxDM7275Rs232cPort.DataSource = com.GetComportNamesLegacy();
@@ -225,9 +225,9 @@ namespace xe325Appli {
 
             ///RM3545
             //RM3545のインターフェース
-            radioButtonRM3545Rs232c.Checked = Properties.Settings.Default.SetCommRm3545Interface == 0;
-            radioButtonRM3545Usb.Checked = Properties.Settings.Default.SetCommRm3545Interface == 1;
-            radioButtonRM3545Lan.Checked = Properties.Settings.Default.SetCommRm3545Interface == 2;
+            radioButtonRM3545Rs232c.Checked = Properties.Settings.Default.SetCommRm3545Interface == (int)Product.COMMTYPE.RS232C;
+            radioButtonRM3545Usb.Checked = Properties.Settings.Default.SetCommRm3545Interface == (int)Product.COMMTYPE.USB;
+            radioButtonRM3545Lan.Checked = Properties.Settings.Default.SetCommRm3545Interface == (int)Product.COMMTYPE.LAN;
 
             //LegacyPCなら"ハブ"デバイス、CompatblePCなら"シリアルポート"ドライバのコムポート
             comboBoxRM3545Rs232cPort.DataSource = com.GetComportNamesLegacy();
@@ -254,7 +254,7 @@ namespace xe325Appli {
 
             ///RM3542
             //RM3542のインターフェース
-            radioButtonRM3542Rs232c.Checked = Properties.Settings.Default.SetCommRm3542Interface == 0;
+            radioButtonRM3542Rs232c.Checked = Properties.Settings.Default.SetCommRm3542Interface == (int)Product.COMMTYPE.RS232C;
 
             //LegacyPCなら"ハブ"デバイス、CompatblePCなら"シリアルポート"ドライバのコムポート
             comboBoxRM3542Rs232cPort.DataSource = com.GetComportNamesLegacy();
@@ -263,7 +263,7 @@ namespace xe325Appli {
 
             ///DMM3237
             //DMM3237のインターフェース
-            radioButtonDMM3237Rs232c.Checked = Properties.Settings.Default.SetCommDMM3237Interface == 0;
+            radioButtonDMM3237Rs232c.Checked = Properties.Settings.Default.SetCommDMM3237Interface == (int)Product.COMMTYPE.RS232C;
 
             //LegacyPCなら"ハブ"デバイス、CompatblePCなら"シリアルポート"ドライバのコムポート
             comboBoxDMM3237Rs232cPort.DataSource = com.GetComportNamesLegacy();
@@ -272,10 +272,10 @@ namespace xe325Appli {
 
             ///XE505
             //XE505のインターフェース
-            radioButtonXE505Usb.Checked = Properties.Settings.Default.SetCommXe505Interface == 1;
+            radioButtonXE505Usb.Checked = Properties.Settings.Default.SetCommXe505Interface == (int)Product.COMMTYPE.USB;
             // This meter has no RS-232C option, and only codes 1 and 2 are written for it. A saved
             // 0 leaves both buttons unchecked, and Update then stores 2.
-            radioButtonXE505Lan.Checked = Properties.Settings.Default.SetCommXe505Interface == 2;
+            radioButtonXE505Lan.Checked = Properties.Settings.Default.SetCommXe505Interface == (int)Product.COMMTYPE.LAN;
 
             //"USB(CDC)"
             comboBoxXE505UsbPort.DataSource = com.GetComportNamesProlific();
@@ -288,9 +288,9 @@ namespace xe325Appli {
 
             ///BT6065
             //BT6065のインターフェース
-            radioButtonBT6065Rs232c.Checked = Properties.Settings.Default.SetCommBt6065Interface == 0;
-            radioButtonBT6065Usb.Checked = Properties.Settings.Default.SetCommBt6065Interface == 1;
-            radioButtonBT6065Lan.Checked = Properties.Settings.Default.SetCommBt6065Interface == 2;
+            radioButtonBT6065Rs232c.Checked = Properties.Settings.Default.SetCommBt6065Interface == (int)Product.COMMTYPE.RS232C;
+            radioButtonBT6065Usb.Checked = Properties.Settings.Default.SetCommBt6065Interface == (int)Product.COMMTYPE.USB;
+            radioButtonBT6065Lan.Checked = Properties.Settings.Default.SetCommBt6065Interface == (int)Product.COMMTYPE.LAN;
 
             //LegacyPCなら"ハブ"デバイス、CompatblePCなら"シリアルポート"ドライバのコムポート
             comboBoxBT6065Rs232cPort.DataSource = com.GetComportNamesLegacy();
@@ -421,11 +421,11 @@ namespace xe325Appli {
             if (radioButtonScannerRs232c.Checked) {
                 // Values are only assigned into Properties.Settings.Default; this method never
                 // calls Save.
-                Properties.Settings.Default.SetCommScannerInterface = 0;
+                Properties.Settings.Default.SetCommScannerInterface = (int)Product.COMMTYPE.RS232C;
             } else if (radioButtonScannerUsb.Checked) {
-                Properties.Settings.Default.SetCommScannerInterface = 1;
+                Properties.Settings.Default.SetCommScannerInterface = (int)Product.COMMTYPE.USB;
             } else {
-                Properties.Settings.Default.SetCommScannerInterface = 2;
+                Properties.Settings.Default.SetCommScannerInterface = (int)Product.COMMTYPE.LAN;
             }
             // GetComportNo turns the shown item text into the stored value. On the next Load,
             // SetSelectedIndex must find that stored value inside an item. A change to either the
@@ -443,9 +443,9 @@ namespace xe325Appli {
 
             //BT3562のインターフェース
             if (radioButtonBT3562Rs232c.Checked) {
-                Properties.Settings.Default.SetCommBt3562Interface = 0;
+                Properties.Settings.Default.SetCommBt3562Interface = (int)Product.COMMTYPE.RS232C;
             } else {
-                Properties.Settings.Default.SetCommBt3562Interface = 2;
+                Properties.Settings.Default.SetCommBt3562Interface = (int)Product.COMMTYPE.LAN;
             }
             Properties.Settings.Default.SetCommBt3562Rs232cPort = com.GetComportNo(comboBoxBT3562Rs232cPort.Text);
             Properties.Settings.Default.SetCommBt3562Rs232cSpeed = comboBoxBT3562Rs232cSpeed.Text;
@@ -454,11 +454,11 @@ namespace xe325Appli {
 
             //BT4560のインターフェース
             if (radioButtonBT4560Rs232c.Checked) {
-                Properties.Settings.Default.SetCommBt4560Interface = 0;
+                Properties.Settings.Default.SetCommBt4560Interface = (int)Product.COMMTYPE.RS232C;
             } else if (radioButtonBT4560Usb.Checked) {
-                Properties.Settings.Default.SetCommBt4560Interface = 1;
+                Properties.Settings.Default.SetCommBt4560Interface = (int)Product.COMMTYPE.USB;
             } else {
-                Properties.Settings.Default.SetCommBt4560Interface = 2;
+                Properties.Settings.Default.SetCommBt4560Interface = (int)Product.COMMTYPE.LAN;
             }
             Properties.Settings.Default.SetCommBt4560Rs232cPort = com.GetComportNo(comboBoxBT4560Rs232cPort.Text);
             Properties.Settings.Default.SetCommBt4560Rs232cSpeed = comboBoxBT4560Rs232cSpeed.Text;
@@ -469,11 +469,11 @@ namespace xe325Appli {
 
             //IM3590のインターフェース
             if (radioButtonIM3590Rs232c.Checked) {
-                Properties.Settings.Default.SetCommIm3590Interface = 0;
+                Properties.Settings.Default.SetCommIm3590Interface = (int)Product.COMMTYPE.RS232C;
             } else if (radioButtonIM3590Usb.Checked) {
-                Properties.Settings.Default.SetCommIm3590Interface = 1;
+                Properties.Settings.Default.SetCommIm3590Interface = (int)Product.COMMTYPE.USB;
             } else {
-                Properties.Settings.Default.SetCommIm3590Interface = 2;
+                Properties.Settings.Default.SetCommIm3590Interface = (int)Product.COMMTYPE.LAN;
             }
             Properties.Settings.Default.SetCommIm3590Rs232cPort = com.GetComportNo(comboBoxIM3590Rs232cPort.Text);
             Properties.Settings.Default.SetCommIm3590Rs232cSpeed = comboBoxIM3590Rs232cSpeed.Text;
@@ -483,11 +483,11 @@ namespace xe325Appli {
 
             //IM3536のインターフェース
             if (radioButtonIM3536Rs232c.Checked) {
-                Properties.Settings.Default.SetCommIm3536Interface = 0;
+                Properties.Settings.Default.SetCommIm3536Interface = (int)Product.COMMTYPE.RS232C;
             } else if (radioButtonIM3536Usb.Checked) {
-                Properties.Settings.Default.SetCommIm3536Interface = 1;
+                Properties.Settings.Default.SetCommIm3536Interface = (int)Product.COMMTYPE.USB;
             } else {
-                Properties.Settings.Default.SetCommIm3536Interface = 2;
+                Properties.Settings.Default.SetCommIm3536Interface = (int)Product.COMMTYPE.LAN;
             }
             Properties.Settings.Default.SetCommIm3536Rs232cPort = com.GetComportNo(comboBoxIM3536Rs232cPort.Text);
             Properties.Settings.Default.SetCommIm3536Rs232cSpeed = comboBoxIM3536Rs232cSpeed.Text;
@@ -497,11 +497,11 @@ namespace xe325Appli {
 
             //DM7275のインターフェース
             if (radioButtonDM7275Rs232c.Checked) {
-                Properties.Settings.Default.SetCommDm7275Interface = 0;
+                Properties.Settings.Default.SetCommDm7275Interface = (int)Product.COMMTYPE.RS232C;
             } else if (radioButtonDM7275Usb.Checked) {
-                Properties.Settings.Default.SetCommDm7275Interface = 1;
+                Properties.Settings.Default.SetCommDm7275Interface = (int)Product.COMMTYPE.USB;
             } else {
-                Properties.Settings.Default.SetCommDm7275Interface = 2;
+                Properties.Settings.Default.SetCommDm7275Interface = (int)Product.COMMTYPE.LAN;
             }
             Properties.Settings.Default.SetCommDm7275Rs232cPort = com.GetComportNo(comboBoxDM7275Rs232cPort.Text);
             Properties.Settings.Default.SetCommDm7275Rs232cSpeed = comboBoxDM7275Rs232cSpeed.Text;
@@ -511,11 +511,11 @@ namespace xe325Appli {
 
             //RM3545のインターフェース
             if (radioButtonRM3545Rs232c.Checked) {
-                Properties.Settings.Default.SetCommRm3545Interface = 0;
+                Properties.Settings.Default.SetCommRm3545Interface = (int)Product.COMMTYPE.RS232C;
             } else if (radioButtonRM3545Usb.Checked) {
-                Properties.Settings.Default.SetCommRm3545Interface = 1;
+                Properties.Settings.Default.SetCommRm3545Interface = (int)Product.COMMTYPE.USB;
             } else {
-                Properties.Settings.Default.SetCommRm3545Interface = 2;
+                Properties.Settings.Default.SetCommRm3545Interface = (int)Product.COMMTYPE.LAN;
             }
             Properties.Settings.Default.SetCommRm3545Rs232cPort = com.GetComportNo(comboBoxRM3545Rs232cPort.Text);
             Properties.Settings.Default.SetCommRm3545Rs232cSpeed = comboBoxRM3545Rs232cSpeed.Text;
@@ -524,23 +524,23 @@ namespace xe325Appli {
             Properties.Settings.Default.SetCommRm3545LanPort = numericUpDownRM3545LanPort.Value;
 
             //RM3542のインターフェース
-            Properties.Settings.Default.SetCommRm3542Interface = 0;
+            Properties.Settings.Default.SetCommRm3542Interface = (int)Product.COMMTYPE.RS232C;
             // The interface code written just before this is always 0, because RS-232C is the only
             // option for this meter.
             Properties.Settings.Default.SetCommRm3542Rs232cPort = com.GetComportNo(comboBoxRM3542Rs232cPort.Text);
             Properties.Settings.Default.SetCommRm3542Rs232cSpeed = comboBoxRM3542Rs232cSpeed.Text;
 
             //DMM3237のインターフェース
-            Properties.Settings.Default.SetCommDMM3237Interface = 0;
+            Properties.Settings.Default.SetCommDMM3237Interface = (int)Product.COMMTYPE.RS232C;
             // As with RM3542, the interface code is fixed at 0 regardless of the radio button.
             Properties.Settings.Default.SetCommDMM3237Rs232cPort = com.GetComportNo(comboBoxDMM3237Rs232cPort.Text);
             Properties.Settings.Default.SetCommDMM3237Rs232cSpeed = comboBoxDMM3237Rs232cSpeed.Text;
 
             //XE505のインターフェース USB,LANのみのため、RS232Cのボタン側は無し
             if (radioButtonXE505Usb.Checked) {
-                Properties.Settings.Default.SetCommXe505Interface = 1;
+                Properties.Settings.Default.SetCommXe505Interface = (int)Product.COMMTYPE.USB;
             } else {
-                Properties.Settings.Default.SetCommXe505Interface = 2;
+                Properties.Settings.Default.SetCommXe505Interface = (int)Product.COMMTYPE.LAN;
             }
             Properties.Settings.Default.SetCommXe505UsbPort = com.GetComportNo(comboBoxXE505UsbPort.Text);
             Properties.Settings.Default.SetCommXe505UsbSpeed = comboBoxXE505UsbSpeed.Text;
@@ -549,11 +549,11 @@ namespace xe325Appli {
 
             //BT6065のインターフェース
             if (radioButtonBT6065Rs232c.Checked) {
-                Properties.Settings.Default.SetCommBt6065Interface = 0;
+                Properties.Settings.Default.SetCommBt6065Interface = (int)Product.COMMTYPE.RS232C;
             } else if (radioButtonBT6065Usb.Checked) {
-                Properties.Settings.Default.SetCommBt6065Interface = 1;
+                Properties.Settings.Default.SetCommBt6065Interface = (int)Product.COMMTYPE.USB;
             } else {
-                Properties.Settings.Default.SetCommBt6065Interface = 2;
+                Properties.Settings.Default.SetCommBt6065Interface = (int)Product.COMMTYPE.LAN;
             }
             Properties.Settings.Default.SetCommBt6065Rs232cPort = com.GetComportNo(comboBoxBT6065Rs232cPort.Text);
             Properties.Settings.Default.SetCommBt6065Rs232cSpeed = comboBoxBT6065Rs232cSpeed.Text;
