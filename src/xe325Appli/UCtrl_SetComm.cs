@@ -342,54 +342,54 @@ namespace xe325Appli {
                 // Example: if only BT4560 is shown and its Height is 150, its Top is 224 and the
                 // control Height becomes 380.
                 const int _SIZE = 224; //Sounderから移動してくる分の寸法
-                int i = _SIZE;
+                int top = _SIZE;
                 if (modelBasic == (int)Product.MODEL.BT3562) { //Basic BT3562
-                    groupBoxBT3562.Top = i; i += groupBoxBT3562.Height + 6; //今の高さにBT3562の高さを加える
+                    groupBoxBT3562.Top = top; top += groupBoxBT3562.Height + 6; //今の高さにBT3562の高さを加える
                     groupBoxBT3562.Visible = true;
                 }
                 if (modelBasic == (int)Product.MODEL.BT6065) { //Basic BT6065
-                    groupBoxBT6065.Top = i; i += groupBoxBT6065.Height + 6; //今の高さにBT6065の高さを加える
+                    groupBoxBT6065.Top = top; top += groupBoxBT6065.Height + 6; //今の高さにBT6065の高さを加える
                     groupBoxBT6065.Visible = true;
                 }
                 // BT4560 and BT4560sp as the Cole model share this one box and its settings.
                 if ((modelBasic == (int)Product.MODEL.BT4560) || (modelCole == (int)Product.MODEL.BT4560) || (modelCole == (int)Product.MODEL.BT4560sp)) { //Basic/Cole BT4560
-                    groupBoxBT4560.Top = i; i += groupBoxBT4560.Height + 6; //今の高さにBT4560の高さを加える
+                    groupBoxBT4560.Top = top; top += groupBoxBT4560.Height + 6; //今の高さにBT4560の高さを加える
                     groupBoxBT4560.Visible = true;
                 }
                 if ((modelBasic == (int)Product.MODEL.XE505) || (modelCole == (int)Product.MODEL.XE505)) { //Basic/Cole XE505
-                    groupBoxXE505.Top = i; i += groupBoxXE505.Height + 6; //今の高さにXE505の高さを加える
+                    groupBoxXE505.Top = top; top += groupBoxXE505.Height + 6; //今の高さにXE505の高さを加える
                     groupBoxXE505.Visible = true;
                 }
                 if ((modelBasic == (int)Product.MODEL.IM3590) || (modelCole == (int)Product.MODEL.IM3590)) { // Basic/Cole IM3590
-                    groupBoxIM3590.Top = i; i += groupBoxIM3590.Height + 6; //今の高さにIM3590の高さを加える
+                    groupBoxIM3590.Top = top; top += groupBoxIM3590.Height + 6; //今の高さにIM3590の高さを加える
                     groupBoxIM3590.Visible = true;
                 }
                 if (modelBasic == (int)Product.MODEL.IM3536) { // Basic IM3536
-                    groupBoxIM3536.Top = i; i += groupBoxIM3536.Height + 6; //今の高さにIM3536の高さを加える
+                    groupBoxIM3536.Top = top; top += groupBoxIM3536.Height + 6; //今の高さにIM3536の高さを加える
                     groupBoxIM3536.Visible = true;
                 }
                 // This box also appears when UCtrl_SetComm_IsUseDM4Volt is true, even though
                 // DM7275 is not the basic model.
                 if (modelBasic == (int)Product.MODEL.DM7275 || UCtrl_SetComm_IsUseDM4Volt()) { //Basic DM7275
-                    groupBoxDM7275.Top = i; i += groupBoxDM7275.Height + 6; //今の高さにDM7275の高さを加える
+                    groupBoxDM7275.Top = top; top += groupBoxDM7275.Height + 6; //今の高さにDM7275の高さを加える
                     groupBoxDM7275.Visible = true;
                 }
                 if (modelBasic == (int)Product.MODEL.RM3545) { //Basic RM3545
-                    groupBoxRM3545.Top = i; i += groupBoxRM3545.Height + 6; //今の高さにRM3545の高さを加える
+                    groupBoxRM3545.Top = top; top += groupBoxRM3545.Height + 6; //今の高さにRM3545の高さを加える
                     groupBoxRM3545.Visible = true;
                 }
                 if (modelBasic == (int)Product.MODEL.RM3542) { //Basic RM3542
-                    groupBoxRM3542.Top = i; i += groupBoxRM3542.Height + 6; //今の高さにRM3542の高さを加える
+                    groupBoxRM3542.Top = top; top += groupBoxRM3542.Height + 6; //今の高さにRM3542の高さを加える
                     groupBoxRM3542.Visible = true;
                 }
                 if (modelBasic == (int)Product.MODEL.DMM3237) { //Basic DMM3237
-                    groupBoxDMM3237.Top = i; i += groupBoxDMM3237.Height + 6; //今の高さにDMM3237の高さを加える
+                    groupBoxDMM3237.Top = top; top += groupBoxDMM3237.Height + 6; //今の高さにDMM3237の高さを加える
                     groupBoxDMM3237.Visible = true;
                 }
 
                 // The control ends 6 pixels below the last shown box. With no meter box shown, the
                 // height is 224.
-                Height = i;
+                Height = top;
 
                 // This runs after the list is rebuilt, so the enabled state matches the newly
                 // selected forward instrument.
