@@ -31,7 +31,7 @@ namespace Communication
             {
                 // SetupAPI が無い環境 (Mono など): SerialPort のポート名だけを並べる
                 foreach (string name in SerialPort.GetPortNames())
-                    dinfo.Add(new Win32DeviceMgmt.DeviceInfo { name = name, decsription = "", hardwareid = "" });
+                    dinfo.Add(new Win32DeviceMgmt.DeviceInfo { name = name, description = "", hardwareid = "" });
                 return;
             }
 
@@ -44,7 +44,7 @@ namespace Communication
                         // scan, so the scan blocks on each one.
                         if (IsMatchHIOKIUSB(device) == true)
                         {
-                            device.decsription += GetInstrumentModel(device.name);
+                            device.description += GetInstrumentModel(device.name);
                         }
                         dinfo.Add(device);
 
@@ -91,7 +91,7 @@ namespace Communication
         //ポート番号・情報を文字列に変換
         private string ConvertComportName(Win32DeviceMgmt.DeviceInfo obj)
         {
-            return String.Format("({0}) {1}", obj.name, obj.decsription);
+            return String.Format("({0}) {1}", obj.name, obj.description);
         }
 
         //デバイスマネージャで検出された（プレゼンだけ変えたバージョン）
@@ -134,7 +134,7 @@ namespace Communication
             Regex regUSB = new Regex("^USB");
             Regex reg = new Regex(filter);
 
-            if ((regUSB.IsMatch(di.hardwareid)) && (reg.IsMatch(di.decsription)))
+            if ((regUSB.IsMatch(di.hardwareid)) && (reg.IsMatch(di.description)))
             {
                 return true;
             }

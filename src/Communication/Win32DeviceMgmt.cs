@@ -111,7 +111,7 @@ namespace Communication
         public struct DeviceInfo
         {
             public string name;
-            public string decsription;
+            public string description;
             public string hardwareid;
         }
 
@@ -153,7 +153,7 @@ namespace Communication
                     // The three lookups ignore their API results, so a field can come back empty
                     // without the port being dropped from the list.
                     info.name = GetDeviceName(hCOMPort, deviceInfoData);
-                    info.decsription = GetDeviceDescription(hCOMPort, deviceInfoData);
+                    info.description = GetDeviceDescription(hCOMPort, deviceInfoData);
                     info.hardwareid = GetDeviceHardwareId(hCOMPort, deviceInfoData);
 
                     list.Add(info);
