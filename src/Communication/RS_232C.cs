@@ -134,7 +134,7 @@ namespace Communication
 		/// </summary>
 		/// <param name="timeout"></param>
 		/// <returns></returns>
-		protected override bool ReceiveMsg(long timeout = 5000)
+		protected override bool ReceiveMsg(long timeout = DEF_TIMEOUT)
         {
             bool bRtn = false;
             bool bReceived = false;
