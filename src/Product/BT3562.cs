@@ -82,7 +82,7 @@ namespace Product
         protected override bool Idn()
         {
             // Waits up to 5000 ms for the identification reply.
-            bool result = base.SendQueryMsg("*IDN?", 5000, true);
+            bool result = base.SendQueryMsg("*IDN?", Communication.Communication.DEF_TIMEOUT, true);
 
             if (true == result)
             {
@@ -141,7 +141,7 @@ namespace Product
 
         public override bool GetParameter()
         {
-            return base.SendQueryMsg(":FUNC?", 5000, true);
+            return base.SendQueryMsg(":FUNC?", Communication.Communication.DEF_TIMEOUT, true);
         }
         /// <summary>
         /// 各機器ごとの基本パラメータを機種毎に設定する

@@ -80,7 +80,7 @@ namespace Product
         {
             const string cmd = "*IDN?";
 
-            bool result = SendQueryMsg(cmd, 5000, true);
+            bool result = SendQueryMsg(cmd, Communication.Communication.DEF_TIMEOUT, true);
 
             if (result)
             {
@@ -130,7 +130,7 @@ namespace Product
             }
 
             //温度
-            if (SendQueryMsg(":FETC:TEMP?", 5000, true))
+            if (SendQueryMsg(":FETC:TEMP?", Communication.Communication.DEF_TIMEOUT, true))
             {
                 buf = buf + "," + ReceiveBuf;
             }
@@ -151,7 +151,7 @@ namespace Product
         /// </summary>
         public override bool GetParameter()
         {
-            return SendQueryMsg(":FUNC?", 5000, true);
+            return SendQueryMsg(":FUNC?", Communication.Communication.DEF_TIMEOUT, true);
         }
 
         #region コール開始時
@@ -221,7 +221,7 @@ namespace Product
         public override bool SetFrequency(string str)
         {
             // The frequency text is sent as given, with no checking here.
-            return SendQueryMsg(":FREQ " + str, 5000, true);
+            return SendQueryMsg(":FREQ " + str, Communication.Communication.DEF_TIMEOUT, true);
         }
 
         /// <summary>

@@ -48,7 +48,7 @@ namespace Product
             // on even if there is no reply.
             const string cmd = ":SYST:COMM:RESP OFF";
 
-            SendQueryMsg(cmd, 5000, true);
+            SendQueryMsg(cmd, Communication.Communication.DEF_TIMEOUT, true);
 
             if (!CommonInitialise())
             {
@@ -78,7 +78,7 @@ namespace Product
         {
             const string cmd = "*IDN?";
 
-            bool result = SendQueryMsg(cmd, 5000, true);
+            bool result = SendQueryMsg(cmd, Communication.Communication.DEF_TIMEOUT, true);
 
             if (result)
             {
@@ -133,7 +133,7 @@ namespace Product
         /// </summary>
         public override bool GetParameter()
         {
-            return SendQueryMsg(":FUNC?", 5000, true);
+            return SendQueryMsg(":FUNC?", Communication.Communication.DEF_TIMEOUT, true);
         }
 
         #region コール開始時

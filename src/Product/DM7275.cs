@@ -74,7 +74,7 @@ namespace Product
         {
             const string cmd = "*IDN?";
 
-            bool result = SendQueryMsg(cmd, 5000, true);
+            bool result = SendQueryMsg(cmd, Communication.Communication.DEF_TIMEOUT, true);
 
             if (result)
             {

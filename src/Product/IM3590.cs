@@ -127,7 +127,7 @@ namespace Product
 
         protected override bool Idn()
         {
-            bool ret = SendQueryMsg("*IDN?", 5000, true);
+            bool ret = SendQueryMsg("*IDN?", Communication.Communication.DEF_TIMEOUT, true);
             if (ret == true)
             {
                 string model = "";
@@ -165,7 +165,7 @@ namespace Product
 
 
             // *TRG expects no reply; the reading is then fetched with :MEAS?.
-            if (!(SendQueryMsg("*TRG", 5000, false)))
+            if (!(SendQueryMsg("*TRG", Communication.Communication.DEF_TIMEOUT, false)))
             {
                 return false;
             }
@@ -210,7 +210,7 @@ namespace Product
                 // the same four-field form.
                 if (Properties.SetNotSave.Default.IM3536Model == "IM3523" || Properties.SetNotSave.Default.IM3536Model == "IM3523A")
                 {
-                    if (SendQueryMsg(":PAR1?", 5000, true))
+                    if (SendQueryMsg(":PAR1?", Communication.Communication.DEF_TIMEOUT, true))
                     {
                         par1 = this.ReceiveBuf;
                     }
@@ -218,7 +218,7 @@ namespace Product
                     {
                         return false;
                     }
-                    if (SendQueryMsg(":PAR2?", 5000, true))
+                    if (SendQueryMsg(":PAR2?", Communication.Communication.DEF_TIMEOUT, true))
                     {
                         par2 = this.ReceiveBuf;
                     }
@@ -231,7 +231,7 @@ namespace Product
                     return true;
                 }
             }
-            if (SendQueryMsg(":PAR1?", 5000, true))
+            if (SendQueryMsg(":PAR1?", Communication.Communication.DEF_TIMEOUT, true))
             {
                 par1 = this.ReceiveBuf;
             }
@@ -239,7 +239,7 @@ namespace Product
             {
                 return false;
             }
-            if (SendQueryMsg(":PAR2?", 5000, true))
+            if (SendQueryMsg(":PAR2?", Communication.Communication.DEF_TIMEOUT, true))
             {
                 par2 = this.ReceiveBuf;
             }
@@ -247,7 +247,7 @@ namespace Product
             {
                 return false;
             }
-            if (SendQueryMsg(":PAR3?", 5000, true))
+            if (SendQueryMsg(":PAR3?", Communication.Communication.DEF_TIMEOUT, true))
             {
                 par3 = this.ReceiveBuf;
             }
@@ -255,7 +255,7 @@ namespace Product
             {
                 return false;
             }
-            if (SendQueryMsg(":PAR4?", 5000, true))
+            if (SendQueryMsg(":PAR4?", Communication.Communication.DEF_TIMEOUT, true))
             {
                 par4 = this.ReceiveBuf;
             }
@@ -317,7 +317,7 @@ namespace Product
 
         public override bool SetFrequency(string str)
         {
-            return SendQueryMsg(":FREQ " + str, 5000, true);
+            return SendQueryMsg(":FREQ " + str, Communication.Communication.DEF_TIMEOUT, true);
         }
 
         // 測定応答文をパラメータ文字列に変換する

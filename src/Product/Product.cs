@@ -181,7 +181,7 @@ namespace Product
         {
             bool result = false;
             //check *ESR?
-            result = SendQueryMsg("*ESR?",5000, false);
+            result = SendQueryMsg("*ESR?",Communication.Communication.DEF_TIMEOUT, false);
             byte esr;
             if (StringExtensions.TryParse.StringToValue(intf.MsgBuf, out esr))
             {

@@ -125,7 +125,7 @@ namespace Product
 
         protected override bool Idn()
         {
-            bool ret = SendQueryMsg("*IDN?", 5000, true);
+            bool ret = SendQueryMsg("*IDN?", Communication.Communication.DEF_TIMEOUT, true);
             if (ret == true)
             {
                 string model = "";
@@ -160,7 +160,7 @@ namespace Product
                 version = "";
 
                 // Slots are numbered from 1 on the instrument but from 0 in the arrays.
-                if (SendQueryMsg(":SYST:CTYP? " + (i + 1).ToString(), 5000, true))
+                if (SendQueryMsg(":SYST:CTYP? " + (i + 1).ToString(), Communication.Communication.DEF_TIMEOUT, true))
                 {
                     ConvertIdnToStr(ReceiveBuf, ref model, ref sn, ref version);
                     if (model == "SW9001")
@@ -220,7 +220,7 @@ namespace Product
             if (model_str[slot] != "0")
             {
                 // 指定したスロットのモジュールが接続されている
-                if (SendQueryMsg(":SYST:MOD:COUN? " + (slot + 1).ToString(), 5000, true))
+                if (SendQueryMsg(":SYST:MOD:COUN? " + (slot + 1).ToString(), Communication.Communication.DEF_TIMEOUT, true))
                 {
                     relay_max_str[slot] = ReceiveBuf;
                 }
@@ -241,7 +241,7 @@ namespace Product
                 if (model_str[slot] != "0")
                 {
                     // 指定したスロットのモジュールが接続されている
-                    if (SendQueryMsg(":SYST:MOD:COUN? " + (slot + 1).ToString() + "," + (i + 1).ToString(), 5000, true))
+                    if (SendQueryMsg(":SYST:MOD:COUN? " + (slot + 1).ToString() + "," + (i + 1).ToString(), Communication.Communication.DEF_TIMEOUT, true))
                     {
                         relay_str[slot, i] = ReceiveBuf;
                     }
@@ -506,7 +506,7 @@ namespace Product
         {
             string cmd1 = ":TEST:REL " + slot + "," + Enum.GetName(typeof(RCHECK), mode);
 
-            return SendQueryMsg(cmd1, 5000, true);
+            return SendQueryMsg(cmd1, Communication.Communication.DEF_TIMEOUT, true);
 
         }
 
