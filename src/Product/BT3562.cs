@@ -22,7 +22,7 @@ namespace Product
             // When forward mode is active, the RS-232C settings of the forward link replace this
             // instrument's own interface, port and LAN settings.
             if (true == MySetting.Settings.Default.SetCommUseForward
-            && 0 == MySetting.Settings.Default.SetCommForwardInstrument)
+            && (int)MODEL.BT3562 == MySetting.Settings.Default.SetCommForwardInstrument)
             {
                 SelectInterface(COMMTYPE.RS232C_FORWARD);
                 SetRS_232C("Forward", MySetting.Settings.Default.SetCommForwardSpeed);
@@ -151,7 +151,7 @@ namespace Product
         {
             // Forward使用時
             if (true == MySetting.Settings.Default.SetCommUseForward
-            && 0 == MySetting.Settings.Default.SetCommForwardInstrument)
+            && (int)MODEL.BT3562 == MySetting.Settings.Default.SetCommForwardInstrument)
             {
                 // With the forward link, the serial timeout comes from the basic-measurement
                 // settings.

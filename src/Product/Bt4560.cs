@@ -25,7 +25,7 @@ namespace Product
             // When forwarding is on and instrument 1 is chosen, all traffic goes over the
             // scanner's RS-232C forward link at the forward speed. The model's own port, USB and
             // LAN settings are not applied in that case.
-            if (Settings.Default.SetCommUseForward && Settings.Default.SetCommForwardInstrument == 1)
+            if (Settings.Default.SetCommUseForward && Settings.Default.SetCommForwardInstrument == (int)MODEL.BT4560)
             {
                 SelectInterface(COMMTYPE.RS232C_FORWARD);
                 SetRS_232C("Forward", Settings.Default.SetCommForwardSpeed);
@@ -163,7 +163,7 @@ namespace Product
         {
             // Only forward instrument 1 changes the timeout. Otherwise nothing is sent and the
             // result is always true.
-            if (Settings.Default.SetCommUseForward && Settings.Default.SetCommForwardInstrument == 1)
+            if (Settings.Default.SetCommUseForward && Settings.Default.SetCommForwardInstrument == (int)MODEL.BT4560)
             {
                 //インスツルメントに応じてタイムアウト値を変更する
                 SetRSTimeout(Settings.Default.SetBasicRSTimeout);
@@ -178,7 +178,7 @@ namespace Product
         /// </summary>
         public override bool SetColeParameter()
         {
-            if (Settings.Default.SetCommUseForward && Settings.Default.SetCommForwardInstrument == 1)
+            if (Settings.Default.SetCommUseForward && Settings.Default.SetCommForwardInstrument == (int)MODEL.BT4560)
             {
                 //インスツルメントに応じてタイムアウト値を変更する
                 SetRSTimeout(Settings.Default.SetColeRSTimeout);

@@ -22,7 +22,7 @@ namespace Product
             hasUSB = true;
             hasLAN = true;
 
-            if (Settings.Default.SetCommUseForward && Settings.Default.SetCommForwardInstrument == 10)
+            if (Settings.Default.SetCommUseForward && Settings.Default.SetCommForwardInstrument == (int)MODEL.BT6065)
             {
                 SelectInterface(COMMTYPE.RS232C_FORWARD);
                 SetRS_232C("Forward", Settings.Default.SetCommForwardSpeed);
@@ -143,7 +143,7 @@ namespace Product
         /// </summary>
         public override bool SetBasicParameter()
         {
-            if (Settings.Default.SetCommUseForward && Settings.Default.SetCommForwardInstrument == 10)
+            if (Settings.Default.SetCommUseForward && Settings.Default.SetCommForwardInstrument == (int)MODEL.BT6065)
             {
                 //インスツルメントに応じてタイムアウト値を変更する
                 SetRSTimeout(Settings.Default.SetBasicRSTimeout);

@@ -21,7 +21,7 @@ namespace Product
             hasUSB = true;
             hasLAN = true;
 
-            if (Settings.Default.SetCommUseForward && Settings.Default.SetCommForwardInstrument == 2)
+            if (Settings.Default.SetCommUseForward && Settings.Default.SetCommForwardInstrument == (int)MODEL.DM7275)
             {
                 SelectInterface(COMMTYPE.RS232C_FORWARD);
                 SetRS_232C("Forward", Settings.Default.SetCommForwardSpeed);
@@ -107,7 +107,7 @@ namespace Product
         public override bool SetBasicParameter()
         {
             // Only forward instrument 2 changes the timeout. The voltage function is always sent.
-            if (Settings.Default.SetCommUseForward && Settings.Default.SetCommForwardInstrument == 2)
+            if (Settings.Default.SetCommUseForward && Settings.Default.SetCommForwardInstrument == (int)MODEL.DM7275)
             {
                 //インスツルメントに応じてタイムアウト値を変更する
                 SetRSTimeout(Settings.Default.SetBasicRSTimeout);

@@ -22,7 +22,7 @@ namespace Product
             hasUSB = true;
             hasLAN = false;
 
-            if (Settings.Default.SetCommUseForward && Settings.Default.SetCommForwardInstrument == 7)
+            if (Settings.Default.SetCommUseForward && Settings.Default.SetCommForwardInstrument == (int)MODEL.DMM3237)
             {
                 SelectInterface(COMMTYPE.RS232C_FORWARD);
                 SetRS_232C("Forward", Settings.Default.SetCommForwardSpeed);
@@ -104,7 +104,7 @@ namespace Product
         public override bool SetBasicParameter()
         {
             // Only forward instrument 7 changes the timeout. The result is always true.
-            if (Settings.Default.SetCommUseForward && Settings.Default.SetCommForwardInstrument == 7)
+            if (Settings.Default.SetCommUseForward && Settings.Default.SetCommForwardInstrument == (int)MODEL.DMM3237)
             {
                 //インスツルメントに応じてタイムアウト値を変更する
                 SetRSTimeout(Settings.Default.SetBasicRSTimeout);

@@ -27,7 +27,7 @@ namespace Product
                 // When forwarding is on and aimed at this meter, it is reached through the
                 // forwarded RS-232C port and all direct link settings are ignored.
                 if (Properties.Settings.Default.SetCommUseForward == true &&
-                    Properties.Settings.Default.SetCommForwardInstrument == 3)
+                    Properties.Settings.Default.SetCommForwardInstrument == (int)MODEL.IM3590)
                 {
                     // IM3590 が乗っており、フォワード対象が IM3590 の場合
                     SelectInterface(COMMTYPE.RS232C_FORWARD);
@@ -44,7 +44,7 @@ namespace Product
             else
             {
                 if (Properties.Settings.Default.SetCommUseForward == true &&
-                    Properties.Settings.Default.SetCommForwardInstrument == 4)
+                    Properties.Settings.Default.SetCommForwardInstrument == (int)MODEL.IM3536)
                 {
                     // IM3536 が乗っており、フォワード対象が IM3536 の場合
                     SelectInterface(COMMTYPE.RS232C_FORWARD);
@@ -275,7 +275,7 @@ namespace Product
                 // When the meter shares the forwarded link, its timeout follows the configured
                 // basic timeout.
                 if (Properties.Settings.Default.SetCommUseForward == true &&
-                    Properties.Settings.Default.SetCommForwardInstrument == 3)
+                    Properties.Settings.Default.SetCommForwardInstrument == (int)MODEL.IM3590)
                 {
                     // I-V特性兼用
                     SetRSTimeout(Properties.Settings.Default.SetBasicRSTimeout);
@@ -284,7 +284,7 @@ namespace Product
             else
             {
                 if (Properties.Settings.Default.SetCommUseForward == true &&
-                    Properties.Settings.Default.SetCommForwardInstrument == 4)
+                    Properties.Settings.Default.SetCommForwardInstrument == (int)MODEL.IM3536)
                 {
                     // I-V特性兼用
                     SetRSTimeout(Properties.Settings.Default.SetBasicRSTimeout);
@@ -298,7 +298,7 @@ namespace Product
         {
             if (modelName == MODEL.IM3590 &&
                 Properties.Settings.Default.SetCommUseForward == true &&
-                Properties.Settings.Default.SetCommForwardInstrument == 3)
+                Properties.Settings.Default.SetCommForwardInstrument == (int)MODEL.IM3590)
             {
                 // I-V特性兼用
                 SetRSTimeout(Properties.Settings.Default.SetColeRSTimeout);

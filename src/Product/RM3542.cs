@@ -22,7 +22,7 @@ namespace Product
             hasUSB = true;
             hasLAN = false;
 
-            if (Settings.Default.SetCommUseForward && Settings.Default.SetCommForwardInstrument == 6)
+            if (Settings.Default.SetCommUseForward && Settings.Default.SetCommForwardInstrument == (int)MODEL.RM3542)
             {
                 SelectInterface(COMMTYPE.RS232C_FORWARD);
                 SetRS_232C("Forward", Settings.Default.SetCommForwardSpeed);
@@ -104,7 +104,7 @@ namespace Product
         public override bool SetBasicParameter()
         {
             // Only forward instrument 6 changes the timeout.
-            if (Settings.Default.SetCommUseForward && Settings.Default.SetCommForwardInstrument == 6)
+            if (Settings.Default.SetCommUseForward && Settings.Default.SetCommForwardInstrument == (int)MODEL.RM3542)
             {
                 //インスツルメントに応じてタイムアウト値を変更する
                 SetRSTimeout(Settings.Default.SetBasicRSTimeout);
