@@ -121,16 +121,15 @@ namespace Product
         /// </summary>
         public override void DelayAfterChannelChange()
         {
-            int microSec;
+            int delayMs;
             // BT3561判定
             if (MySetting.SetNotSave.Default.BT3562Model == "BT3561")
-                microSec = 3;
+                delayMs = 3;
             else
-                microSec = 10;
+                delayMs = 10;
 
-            // WaitUsingStopwatch counts milliseconds, so these values are milliseconds, whatever
-            // the name microSec says.
-            CommonTools.Tools.WaitUsingStopwatch(microSec);
+            // WaitUsingStopwatch counts milliseconds.
+            CommonTools.Tools.WaitUsingStopwatch(delayMs);
             return;
         }
         public override bool CmdTrgMeasure()
