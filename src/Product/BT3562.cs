@@ -226,8 +226,8 @@ namespace Product
         {
             // The reply must match one of these strings exactly, including the leading space; any
             // other spacing or digit count does not count as CC.
-            string[] strDenominationULL3 = { " 10.0000E+9", " 100.000E+8", " 1000.00E+7", " 1.00000E+10", " 10.0000E+9", " 100.000E+8", " 100.000E+8" };
-            return str.IsAny(strDenominationULL3);
+            string[] strCcError = { " 10.0000E+9", " 100.000E+8", " 1000.00E+7", " 1.00000E+10", " 10.0000E+9", " 100.000E+8", " 100.000E+8" };
+            return str.IsAny(strCcError);
         }
 
         /// <summary>
