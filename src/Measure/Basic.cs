@@ -130,8 +130,8 @@ namespace Measure
 			// Order of steps: set the scanner channel, trigger a reading, query the active
 			// function, split the reply into values, optionally measure voltage again through DM4,
 			// then convert to numbers.
-			string cmd_param;
-			string cmd_meas;
+			string measStr;
+			string funcStr;
 
 
 			bool[] J_CC = new bool[5];
@@ -172,17 +172,17 @@ namespace Measure
 			}
 			// Each query overwrites ReceiveBuf, so the reading must be saved before the :FUNC?
 			// query.
-			cmd_param = instrument.ReceiveBuf; // 文字列の保存;
+			measStr = instrument.ReceiveBuf; // 文字列の保存;
 			if (!instrument.GetParameter())
 			{
 				errorMsg = instrument.ErrorMsg;
 				return false;
 			}
-			cmd_meas = instrument.ReceiveBuf; // 文字列の保存;
+			funcStr = instrument.ReceiveBuf; // 文字列の保存;
 
-			// cmd_param holds the reading and cmd_meas holds the function name, matching the
-			// parameter order expected by the instrument class.
-			instrument.ConvertMeasureToParamStr(cmd_param, cmd_meas, measData.Para, measData.ValueStr);
+			// The reading comes first and the function name second, matching the parameter order
+			// expected by the instrument class.
+			instrument.ConvertMeasureToParamStr(measStr, funcStr, measData.Para, measData.ValueStr);
 
 			flagCcErrorOCV = instrument.IsflagCcError(measData.Para, measData.ValueStr, J_CC);
 
@@ -205,14 +205,14 @@ namespace Measure
 					return false;
 				}
 
-				cmd_param = instrument_dm.ReceiveBuf;
+				measStr = instrument_dm.ReceiveBuf;
 
 				// The voltage read by the second instrument overwrites the string in the voltage
 				// slot before numeric conversion, so Value reflects the DM4 reading.
-				instrument.ReplaceVoltage(cmd_param, measData.ValueStr);
+				instrument.ReplaceVoltage(measStr, measData.ValueStr);
 
 				// CC表示を行うかは上記１本目同様判定を行って判定する
-				flagCcErrorVolt = instrument_dm.IsCcError(cmd_param);
+				flagCcErrorVolt = instrument_dm.IsCcError(measStr);
 			}
 
 			// Conversion runs only after the voltage replacement, so both the string and numeric
