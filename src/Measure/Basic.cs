@@ -134,7 +134,7 @@ namespace Measure
 			string funcStr;
 
 
-			bool[] J_CC = new bool[5];
+			bool[] ccErrorFlags = new bool[5];
 			bool flagCcErrorOCV = false;
 			bool flagCcErrorVolt = false;
 
@@ -145,7 +145,7 @@ namespace Measure
 				measData.Para[i] = PARAMETER.OFF;
 				measData.Value[i] = 0.0;
 				measData.ValueStr[i] = "";
-				J_CC[i] = false;
+				ccErrorFlags[i] = false;
 			}
 			if (CommonFunc.IsUseDM4Volt() == true)
 			{
@@ -184,7 +184,7 @@ namespace Measure
 			// expected by the instrument class.
 			instrument.ConvertMeasureToParamStr(measStr, funcStr, measData.Para, measData.ValueStr);
 
-			flagCcErrorOCV = instrument.IsflagCcError(measData.Para, measData.ValueStr, J_CC);
+			flagCcErrorOCV = instrument.IsflagCcError(measData.Para, measData.ValueStr, ccErrorFlags);
 
 			if (CommonFunc.IsUseDM4Volt() == true)
 			{
