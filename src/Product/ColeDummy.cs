@@ -52,13 +52,13 @@ namespace Product
 
             double w = 2 * Math.PI * freq;
             Complex JwL1 = new Complex(0, w * L1);
-            Complex Rs_plus_1_JwR1C1 = new Complex(1, w * R1 * C1);
+            Complex One_plus_JwR1C1 = new Complex(1, w * R1 * C1);
             // R1 / (1 + jωR1C1) is the impedance of R1 in parallel with C1.
-            Complex RwC1_R1_DIVIDE = R1 / Rs_plus_1_JwR1C1;
-            Complex Rdata = JwL1 + Rs + RwC1_R1_DIVIDE;
+            Complex R1_parallel_C1 = R1 / One_plus_JwR1C1;
+            Complex Zdata = JwL1 + Rs + R1_parallel_C1;
 
-			rval = Rdata.Real;
-			xval = Rdata.Imaginary;
+			rval = Zdata.Real;
+			xval = Zdata.Imaginary;
             xval *= (error_cor / 100.0);
             // Both values are divided by 1000 before they are returned.
             rval /= 1000.0;
