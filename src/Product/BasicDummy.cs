@@ -97,7 +97,7 @@ namespace Product
             double cor = 10000000.0;
 
             // Next excludes the upper bound, so R lies in [0.00129, 0.00131).
-            return (((double)r.Next(mid - deviation, mid + deviation)) / cor);
+            return r.Next(mid - deviation, mid + deviation) / cor;
         }
 
         /// <summary>
@@ -125,7 +125,7 @@ namespace Product
             }
 
             // With OCV, about 3.7 V ± 0.00001; without it, 3.7 V ± 0.001.
-            return (((double)r.Next(mid - deviation, mid + deviation)) / cor);
+            return r.Next(mid - deviation, mid + deviation) / cor;
         }
 
         /// <summary>
@@ -141,7 +141,7 @@ namespace Product
             double cor = 10000000.0;
 
             // X lies in [-0.03542, -0.03538).
-            return (((double)r.Next(mid - deviation, mid + deviation)) / cor);
+            return r.Next(mid - deviation, mid + deviation) / cor;
         }
 
         /// <summary>
@@ -157,7 +157,7 @@ namespace Product
             double cor = 10.0;
 
             // T lies in [22.9, 23.1) in steps of 0.1.
-            return (((double)r.Next(mid - deviation, mid + deviation)) / cor);
+            return r.Next(mid - deviation, mid + deviation) / cor;
         }
 
         /// <summary>
@@ -172,7 +172,7 @@ namespace Product
             int deviation = 200;
             double cor = 10000000.0;
 
-            return (((double)r.Next(mid - deviation, mid + deviation)) / cor);
+            return r.Next(mid - deviation, mid + deviation) / cor;
         }
 
         /// <summary>
@@ -188,7 +188,7 @@ namespace Product
             double cor = 10000.0;
 
             // Phase lies in about -13.31 to -13.29 degrees.
-            return (((double)r.Next(mid - deviation, mid + deviation)) / cor);
+            return r.Next(mid - deviation, mid + deviation) / cor;
         }
         /// <summary>
         /// 受信データをパラメータと値に分割して、配列に格納する
