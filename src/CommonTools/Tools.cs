@@ -105,12 +105,12 @@ namespace CommonTools
 			{
 				//)を見つける。
 				tmp = ")" + strExtension;
-				int dummy = oldFileName.LastIndexOf(tmp);
-				if (dummy != -1)
+				int bracketsEndIndex = oldFileName.LastIndexOf(tmp);
+				if (bracketsEndIndex != -1)
 				{
 					// Length of the text inside the brackets; e.g. "log(3).txt" has "(" at 3 and
 					// ")" at 5, giving length 1 and the text "3".
-					int length = dummy - 1 - bracketsStrIndex;
+					int length = bracketsEndIndex - 1 - bracketsStrIndex;
 
 					//()を見つけた場合は()内を数値に変換。
 					NeedBrackets = int.TryParse(oldFileName.Substring(bracketsStrIndex + 1, length), out bracketsIndex);
