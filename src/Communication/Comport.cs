@@ -23,7 +23,7 @@ namespace Communication
         public void GetComportNames()
         {
             // Matches COM1 to COM999 anywhere in the device name.
-            Regex reg2 = new Regex(@"(COM[1-9][0-9]?[0-9]?)");
+            Regex regComPort = new Regex(@"(COM[1-9][0-9]?[0-9]?)");
             //ポートを検索
             List<Win32DeviceMgmt.DeviceInfo> ports;
             try { ports = Win32DeviceMgmt.GetAllCOMPorts(); }
@@ -37,7 +37,7 @@ namespace Communication
 
             foreach (Win32DeviceMgmt.DeviceInfo d in ports)
             {
-                if (reg2.IsMatch(d.name))
+                if (regComPort.IsMatch(d.name))
                 {
                     Win32DeviceMgmt.DeviceInfo device =  d ;
                         // Ports with vendor ID 108F on USB are opened and sent *IDN? during the
