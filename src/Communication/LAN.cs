@@ -113,13 +113,11 @@ namespace Communication
                 } while (sw.ElapsedMilliseconds <= timeout);
 
                 // No LF within the timeout clears any part already read and reports "Timeout".
-                if (received == false){
-
-                    {
-                        msgBuf = "";
-                        errMsg = "Timeout";
-                        return result;
-                    }
+                if (received == false)
+                {
+                    msgBuf = "";
+                    errMsg = "Timeout";
+                    return result;
                 }
 
                 sw.Stop();
