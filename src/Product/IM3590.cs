@@ -340,37 +340,37 @@ namespace Product
                 return;
             }
 
-            bool v = false;
-            bool rdc = false;
-            int ret;
+            bool hasImpedance = false;
+            bool hasRdc = false;
+            int statusIndex;
             for (int i = 0; i < getstr1.Length; i++)
             {
                 if (getstr1[i] != "OFF")
                 {
                     if (getstr1[i] != "RDC")
                     {
-                        v = true;
+                        hasImpedance = true;
                     }
                     else
                     {
-                        rdc = true;
+                        hasRdc = true;
                     }
                 }
             }
 
             // 有効測定値の個数を割り出す
-            if ((!v) && (!rdc))
+            if ((!hasImpedance) && (!hasRdc))
             {
                 valid_num++;
             }
 
             // 有効測定値が存在する場合、
             // 文字列の先頭は常にステータス
-            if (v == true)
+            if (hasImpedance == true)
             {
                 valid_num++;
             }
-            if (rdc == true)
+            if (hasRdc == true)
             {
                 valid_num++;
             }
@@ -389,28 +389,28 @@ namespace Product
                     // from field 0.
                     if (getstr1[i] == "RDC")
                     {
-                        if (v)
+                        if (hasImpedance)
                         {
-                            ret = 1;
+                            statusIndex = 1;
                         }
                         else
                         {
-                            ret = 0;
+                            statusIndex = 0;
                         }
                     }
                     else
                     {
-                        ret = 0;
+                        statusIndex = 0;
                     }
 
                     // Only these status codes give the measured text. -7 maps to the negative
                     // error value and any other code to the positive one, which IsMeasureError
                     // recognises.
-                    if (str1[ret] == "5" || str1[ret] == "4" || str1[ret] == "3" || str1[ret] == "2" || str1[ret] == "0")
+                    if (str1[statusIndex] == "5" || str1[statusIndex] == "4" || str1[statusIndex] == "3" || str1[statusIndex] == "2" || str1[statusIndex] == "0")
                     {
                         p_str[i] = str1[valid_num];
                     }
-                    else if (str1[ret] == "-7")
+                    else if (str1[statusIndex] == "-7")
                     {
                         p_str[i] = "-999999E+28";
                     }
