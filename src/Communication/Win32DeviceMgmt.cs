@@ -193,7 +193,7 @@ namespace Communication
                 // characters fit in the 256-character buffer.
                 uint size = (uint)sb.Capacity;
 
-                int rc = RegQueryValueEx(hKey, @"PortName", 0, out Type, sb, ref size);
+                RegQueryValueEx(hKey, @"PortName", 0, out Type, sb, ref size);
                 return sb.ToString();
             }
             finally
