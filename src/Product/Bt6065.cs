@@ -100,21 +100,21 @@ namespace Product
         /// </summary>
         public override void DelayAfterChannelChange()
         {
-            int tmp_delay;
+            int delayMs;
 
             // The model text comes from Idn. Only these four model names get the shorter 8 ms
             // wait. Any other text, including a model not yet identified, gets 10 ms.
             if (SetNotSave.Default.BT6065Model == "BT6065" || SetNotSave.Default.BT6065Model == "BT6065-01" ||
                 SetNotSave.Default.BT6065Model == "BT6075" || SetNotSave.Default.BT6065Model == "BT6075-01")
             {
-                tmp_delay = 8;  //必ず10以下とする。応答時間が100(ms)未満の機種はBT6050のみのため、下記は変更無し。「BT-6065マニュアル」より
+                delayMs = 8;  //必ず10以下とする。応答時間が100(ms)未満の機種はBT6050のみのため、下記は変更無し。「BT-6065マニュアル」より
             }
             else
             {
-                tmp_delay = 10;   //必ず12以下とする。応答時間100～200ms未満のBT6050A～Dの切替遅延時間を12ms～とする。「BT-6050,BT-6060同時比較プローブ使用時注意事項」より
+                delayMs = 10;   //必ず12以下とする。応答時間100～200ms未満のBT6050A～Dの切替遅延時間を12ms～とする。「BT-6050,BT-6060同時比較プローブ使用時注意事項」より
             }
 
-            Tools.WaitUsingStopwatch(tmp_delay);
+            Tools.WaitUsingStopwatch(delayMs);
 
         }
 
