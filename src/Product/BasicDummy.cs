@@ -85,7 +85,7 @@ namespace Product
         /// <summary>
         /// R用のダミー値を取得
         /// </summary>
-        /// <returns>DummeyR値</returns>
+        /// <returns>DummyR値</returns>
         private double GetDummyR()
         {
             // A new Random is seeded from the clock on each call; the 1 ms sleep helps the next
@@ -103,7 +103,7 @@ namespace Product
         /// <summary>
         /// V用のダミー値を取得
         /// </summary>
-        /// <returns>DummeyV値</returns>
+        /// <returns>DummyV値</returns>
         private double GetDummyV()
         {
             System.Threading.Thread.Sleep(1);
@@ -147,7 +147,7 @@ namespace Product
         /// <summary>
         /// T用のダミー値を取得
         /// </summary>
-        /// <returns>DummeyT値</returns>
+        /// <returns>DummyT値</returns>
         private double GetDummyT()
         {
             System.Threading.Thread.Sleep(1);
@@ -163,7 +163,7 @@ namespace Product
         /// <summary>
         /// Z用のダミー値を取得
         /// </summary>
-        /// <returns>DummeyZ値</returns>
+        /// <returns>DummyZ値</returns>
         private double GetDummyZ()
         {
             System.Threading.Thread.Sleep(1);
@@ -178,7 +178,7 @@ namespace Product
         /// <summary>
         /// PH用のダミー値を取得
         /// </summary>
-        /// <returns>DummePH値</returns>
+        /// <returns>DummyPH値</returns>
         private double GetDummyPH()
         {
             System.Threading.Thread.Sleep(1);
