@@ -20,7 +20,7 @@ namespace Communication
         public override bool OpenInterface(string ipaddress, string port)
         {
             bool result = false;
-            IPAddress addr = new IPAddress(0);
+            IPAddress addr;
 
             try
             {
@@ -61,7 +61,7 @@ namespace Communication
         {
             bool result = false;
 
-            byte[] sendBytes = new byte[1024];
+            byte[] sendBytes;
 
             try
             {
