@@ -328,14 +328,14 @@ namespace Product
             // param and p_str need at least five entries. Input that is too short or does not have
             // exactly four parameter fields leaves the arrays unchanged.
             int valid_num = 0;
-            string[] str1 = str.Split(',');
-            string[] getstr1 = measparam.Split(';');
+            string[] strs = str.Split(',');
+            string[] paramStrs = measparam.Split(';');
 
-            if (str1.Length < 3)
+            if (strs.Length < 3)
             {
                 return;
             }
-            if (getstr1.Length != 4)
+            if (paramStrs.Length != 4)
             {
                 return;
             }
@@ -343,11 +343,11 @@ namespace Product
             bool hasImpedance = false;
             bool hasRdc = false;
             int statusIndex;
-            for (int i = 0; i < getstr1.Length; i++)
+            for (int i = 0; i < paramStrs.Length; i++)
             {
-                if (getstr1[i] != "OFF")
+                if (paramStrs[i] != "OFF")
                 {
-                    if (getstr1[i] != "RDC")
+                    if (paramStrs[i] != "RDC")
                     {
                         hasImpedance = true;
                     }
@@ -376,9 +376,9 @@ namespace Product
             }
 
 
-            for (int i = 0; i < getstr1.Length; i++)
+            for (int i = 0; i < paramStrs.Length; i++)
             {
-                if (getstr1[i] == "OFF")
+                if (paramStrs[i] == "OFF")
                 {
                     p_str[i] = "";
                     param[i] = PARAMETER.OFF;
@@ -387,7 +387,7 @@ namespace Product
                 {   
                     // RDC takes its status from field 1 when impedance values are present, else
                     // from field 0.
-                    if (getstr1[i] == "RDC")
+                    if (paramStrs[i] == "RDC")
                     {
                         if (hasImpedance)
                         {
@@ -406,11 +406,11 @@ namespace Product
                     // Only these status codes give the measured text. -7 maps to the negative
                     // error value and any other code to the positive one, which IsMeasureError
                     // recognises.
-                    if (str1[statusIndex] == "5" || str1[statusIndex] == "4" || str1[statusIndex] == "3" || str1[statusIndex] == "2" || str1[statusIndex] == "0")
+                    if (strs[statusIndex] == "5" || strs[statusIndex] == "4" || strs[statusIndex] == "3" || strs[statusIndex] == "2" || strs[statusIndex] == "0")
                     {
-                        p_str[i] = str1[valid_num];
+                        p_str[i] = strs[valid_num];
                     }
-                    else if (str1[statusIndex] == "-7")
+                    else if (strs[statusIndex] == "-7")
                     {
                         p_str[i] = "-999999E+28";
                     }
@@ -419,7 +419,7 @@ namespace Product
                         p_str[i] = " 999999E+28";
                     }
 
-                    param[i] = GetEnumParameter(getstr1[i]);
+                    param[i] = GetEnumParameter(paramStrs[i]);
                     // Moves on to the next value field only for enabled parameters, so OFF entries
                     // do not use a field.
                     valid_num++;
@@ -427,7 +427,7 @@ namespace Product
             }
 
             // 電圧の値は常に最後に入っている
-            p_str[4] = str1[str1.Length - 1];
+            p_str[4] = strs[strs.Length - 1];
             param[4] = PARAMETER.V;
         }
 
@@ -513,9 +513,9 @@ namespace Product
         {
             double num;
 
-            string[] str1 = str.Split(',');
+            string[] strs = str.Split(',');
 
-            if (str1.Length < 3)
+            if (strs.Length < 3)
             {
                 r = 0;
                 x = 0;
@@ -523,11 +523,11 @@ namespace Product
                 return;
             }
 
-            if (TryParse.StringToValue(str1[1], out num))
+            if (TryParse.StringToValue(strs[1], out num))
             {
                 r = num;
             }
-            if (TryParse.StringToValue(str1[2], out num))
+            if (TryParse.StringToValue(strs[2], out num))
             {
                 x = num;
             }
@@ -538,9 +538,9 @@ namespace Product
         // 文字列で応答が返ってくるケースで使用する
         public override void ConvertMeasureToRXStr(string str, ref string status_str, ref string r_str, ref string x_str, ref string v_str)
         {
-            string[] str1 = str.Split(',');
+            string[] strs = str.Split(',');
 
-            if (str1.Length < 3)
+            if (strs.Length < 3)
             {
                 status_str = "";
                 r_str = "";
@@ -549,28 +549,28 @@ namespace Product
                 return;
             }
 
-            status_str = str1[0];
-            r_str = str1[1];
-            x_str = str1[2];
+            status_str = strs[0];
+            r_str = strs[1];
+            x_str = strs[2];
             // Needs a fourth field; a reply with exactly three fields passes the length check but
             // fails here.
-            v_str = str1[3];
+            v_str = strs[3];
         }
 
         // 測定応答文を判定し、有効な値かを判断する
         // 文字列で応答が返ってくるケースで使用する
         public override void CheckMeasureValueValid(string str, ref bool valid)
         {
-            string[] str1 = str.Split(',');
+            string[] strs = str.Split(',');
 
-            if (str1.Length < 3)
+            if (strs.Length < 3)
             {
                 valid = false;
                 return;
             }
 
             // Valid only when both R and X are free of the error values.
-            if (IsMeasureError(str1[1]) == false && IsMeasureError(str1[2]) == false)
+            if (IsMeasureError(strs[1]) == false && IsMeasureError(strs[2]) == false)
             {
                 valid = true;
             }
