@@ -160,8 +160,8 @@ namespace Product
         /// </summary>
         public override bool CmdTrgMeasure()
         {
-            string rec1="";
-            string rec2="";
+            string measStr="";
+            string voltStr="";
 
 
             // *TRG expects no reply; the reading is then fetched with :MEAS?.
@@ -171,7 +171,7 @@ namespace Product
             }
             if (SendQueryMsg(":MEAS?", DEF_MEAS_TIMEOUT, true))
             {
-                rec1 = this.ReceiveBuf;
+                measStr = this.ReceiveBuf;
             }
             else
             {
@@ -181,17 +181,17 @@ namespace Product
             {
                 if (SendQueryMsg(":BATT:MONI?", DEF_MEAS_TIMEOUT, true))
                 {
-                    rec2 = this.ReceiveBuf;
+                    voltStr = this.ReceiveBuf;
                 }
                 else
                 {
                     return false;
                 }
-                this.receiveBuf = rec1 + "," + rec2;
+                this.receiveBuf = measStr + "," + voltStr;
             }
             else
             {
-                this.receiveBuf = rec1 + ",0";
+                this.receiveBuf = measStr + ",0";
             }
 
             return true;
