@@ -158,12 +158,12 @@ namespace xe325Appli
                 // CH接続数ぶん、ユーザーコントロールを画面に追加
                 if (!CommonFunc.IsOcvMeas())
                 {
-                    // Only channels from offset through end_chammei (1-based) are added to the
+                    // Only channels from startCH through endCH (1-based) are added to the
                     // panel, but all 264 tiles are created so later range changes need only re-add
                     // them.
-                    int offset, end_chammei;
-                    GetMeasCH(out offset, out end_chammei);
-                    if (i >= (offset - 1) && i < end_chammei)
+                    int startCH, endCH;
+                    GetMeasCH(out startCH, out endCH);
+                    if (i >= (startCH - 1) && i < endCH)
                     {
                         this.panelMoni.Controls.Add(this.list[i]);
                     }
@@ -354,13 +354,13 @@ namespace xe325Appli
                     }
 
                 }
-                int offset, end_chammei;
-                GetMeasCH(out offset, out end_chammei);
-                for (int i = (offset - 1); i < end_chammei; i++)
+                int startCH, endCH;
+                GetMeasCH(out startCH, out endCH);
+                for (int i = (startCH - 1); i < endCH; i++)
                 {
                     // Grid rows start at the first measured channel, so row index = channel index
-                    // - (offset - 1). The grid must hold at least end_chammei - offset + 1 rows.
-                    int chExtra = i - (offset - 1);
+                    // - (startCH - 1). The grid must hold at least endCH - startCH + 1 rows.
+                    int chExtra = i - (startCH - 1);
                     comment_list[i] = (string)this.dataGridViewBasicOcv.Rows[chExtra].Cells["CMT"].Value;
                 }
                 chcmt_list.AddRange(comment_list);
@@ -483,9 +483,9 @@ namespace xe325Appli
         /// <param name="e"></param>
         private void buttonSetInitValue_Click(object sender, EventArgs e)
         {
-            int offset, end_chammei;
-            GetMeasCH(out offset, out end_chammei);
-            for (int i = (offset - 1); i < end_chammei; i++)
+            int startCH, endCH;
+            GetMeasCH(out startCH, out endCH);
+            for (int i = (startCH - 1); i < endCH; i++)
             {
                 // This copies each measured channel's current value as its first value. The start
                 // time is then moved to the last measurement time, so elapsed time counts from
@@ -526,13 +526,13 @@ namespace xe325Appli
             //--------------------------------------------
             // 表示クリア、変数クリア
             //--------------------------------------------
-            int offset, end_chammei;
-            GetMeasCH(out offset, out end_chammei);
+            int startCH, endCH;
+            GetMeasCH(out startCH, out endCH);
             // This clears the first value and every value derived from it, together with their
             // highlight colors, for the measured channels only.
-            for (int i = (offset - 1); i < end_chammei ; i++)
+            for (int i = (startCH - 1); i < endCH ; i++)
             {
-                int chExtra = i - (offset - 1);
+                int chExtra = i - (startCH - 1);
 
                 this.dataGridViewBasicOcv.Rows[chExtra].Cells["V1st"].Style.BackColor = Color.White;      // V1st
                 this.dataGridViewBasicOcv.Rows[chExtra].Cells["V1st"].Value = null;
@@ -736,9 +736,9 @@ namespace xe325Appli
             this.panelMoni.Controls.Clear();
             if (!CommonFunc.IsOcvMeas())
             {
-                int offset, end_chammei;
-                GetMeasCH(out offset, out end_chammei);
-                for (int i = (offset - 1); i < end_chammei; i++)
+                int startCH, endCH;
+                GetMeasCH(out startCH, out endCH);
+                for (int i = (startCH - 1); i < endCH; i++)
                 {
                     this.panelMoni.Controls.Add(this.list[i]);
                     this.list[i].labelCh.Text = "CH" + (i + 1).ToString() + ":";
@@ -768,14 +768,14 @@ namespace xe325Appli
             this.SuspendLayout();
 
             // CH接続数ぶん、ユーザーコントロールを画面に追加
-            int offset, end_chammei;
-            GetMeasCH(out offset, out end_chammei);
-            for (int i = (offset - 1); i < end_chammei; i++)
+            int startCH, endCH;
+            GetMeasCH(out startCH, out endCH);
+            for (int i = (startCH - 1); i < endCH; i++)
             {
                 this.list[i].BasicLayout((UCtrl_BasicMaster.DISP_PTN)(trackBarDispSize.Value - 1));
                 // Tiles are numbered from the first measured channel, so the first shown channel
                 // always sits at the top left.
-                this.list[i].Location = GetLocation((UCtrl_BasicMaster.DISP_PTN)(trackBarDispSize.Value - 1), i - (offset - 1));
+                this.list[i].Location = GetLocation((UCtrl_BasicMaster.DISP_PTN)(trackBarDispSize.Value - 1), i - (startCH - 1));
             }
 
             //--------------------------------------------
