@@ -360,8 +360,8 @@ namespace xe325Appli
                 {
                     // Grid rows start at the first measured channel, so row index = channel index
                     // - (startCH - 1). The grid must hold at least endCH - startCH + 1 rows.
-                    int chExtra = i - (startCH - 1);
-                    comment_list[i] = (string)this.dataGridViewBasicOcv.Rows[chExtra].Cells["CMT"].Value;
+                    int iGrid = i - (startCH - 1);
+                    comment_list[i] = (string)this.dataGridViewBasicOcv.Rows[iGrid].Cells["CMT"].Value;
                 }
                 chcmt_list.AddRange(comment_list);
                 Settings.Default.LoggingCommentCh = chcmt_list;
@@ -532,16 +532,16 @@ namespace xe325Appli
             // highlight colors, for the measured channels only.
             for (int i = (startCH - 1); i < endCH ; i++)
             {
-                int chExtra = i - (startCH - 1);
+                int iGrid = i - (startCH - 1);
 
-                this.dataGridViewBasicOcv.Rows[chExtra].Cells["V1st"].Style.BackColor = Color.White;      // V1st
-                this.dataGridViewBasicOcv.Rows[chExtra].Cells["V1st"].Value = null;
-                this.dataGridViewBasicOcv.Rows[chExtra].Cells["VChg"].Style.BackColor = Color.White;      // VChg
-                this.dataGridViewBasicOcv.Rows[chExtra].Cells["VChg"].Value = null;
-                this.dataGridViewBasicOcv.Rows[chExtra].Cells["VAvg"].Style.BackColor = Color.White;      // VAvg
-                this.dataGridViewBasicOcv.Rows[chExtra].Cells["VAvg"].Value = null;
-                this.dataGridViewBasicOcv.Rows[chExtra].Cells["VImm"].Style.BackColor = Color.White;      // VImm
-                this.dataGridViewBasicOcv.Rows[chExtra].Cells["VImm"].Value = null;
+                this.dataGridViewBasicOcv.Rows[iGrid].Cells["V1st"].Style.BackColor = Color.White;      // V1st
+                this.dataGridViewBasicOcv.Rows[iGrid].Cells["V1st"].Value = null;
+                this.dataGridViewBasicOcv.Rows[iGrid].Cells["VChg"].Style.BackColor = Color.White;      // VChg
+                this.dataGridViewBasicOcv.Rows[iGrid].Cells["VChg"].Value = null;
+                this.dataGridViewBasicOcv.Rows[iGrid].Cells["VAvg"].Style.BackColor = Color.White;      // VAvg
+                this.dataGridViewBasicOcv.Rows[iGrid].Cells["VAvg"].Value = null;
+                this.dataGridViewBasicOcv.Rows[iGrid].Cells["VImm"].Style.BackColor = Color.White;      // VImm
+                this.dataGridViewBasicOcv.Rows[iGrid].Cells["VImm"].Value = null;
             }
 
             // With this false, later measurements have no first value to compare against until one
