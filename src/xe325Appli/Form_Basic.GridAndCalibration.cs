@@ -150,9 +150,9 @@ namespace xe325Appli
             // of range falls back to the small font.
             switch ((UCtrl_BasicMaster.DISP_PTN)(trackBarDispSize.Value - 1))
             {
-                case UCtrl_BasicMaster.DISP_PTN.SMALL    : default: dataGridViewBasicOcv.Font = new Font("MS UI Gothic", 12); break;
-                case UCtrl_BasicMaster.DISP_PTN.MID      : dataGridViewBasicOcv.Font = new Font("MS UI Gothic", 15); break;
-                case UCtrl_BasicMaster.DISP_PTN.LARGE    : dataGridViewBasicOcv.Font = new Font("MS UI Gothic", 18); break;
+                case UCtrl_BasicMaster.DISP_PTN.SMALL    : default: dataGridViewBasicOcv.Font = new Font("MS UI Gothic", DEF_SIZE_GRID_FONT_SMALL); break;
+                case UCtrl_BasicMaster.DISP_PTN.MID      : dataGridViewBasicOcv.Font = new Font("MS UI Gothic", DEF_SIZE_GRID_FONT_MID); break;
+                case UCtrl_BasicMaster.DISP_PTN.LARGE    : dataGridViewBasicOcv.Font = new Font("MS UI Gothic", DEF_SIZE_GRID_FONT_LARGE); break;
             }
             dataGridViewBasicOcv.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             dataGridViewBasicOcv.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
@@ -199,9 +199,9 @@ namespace xe325Appli
         {
             switch ((UCtrl_BasicMaster.DISP_PTN)(trackBarDispSize.Value - 1))
             {
-                case UCtrl_BasicMaster.DISP_PTN.SMALL    : default: dataGridViewBasicOcv.Font = new Font("MS UI Gothic", 12); break;
-                case UCtrl_BasicMaster.DISP_PTN.MID      : dataGridViewBasicOcv.Font = new Font("MS UI Gothic", 15); break;
-                case UCtrl_BasicMaster.DISP_PTN.LARGE    : dataGridViewBasicOcv.Font = new Font("MS UI Gothic", 18); break;
+                case UCtrl_BasicMaster.DISP_PTN.SMALL    : default: dataGridViewBasicOcv.Font = new Font("MS UI Gothic", DEF_SIZE_GRID_FONT_SMALL); break;
+                case UCtrl_BasicMaster.DISP_PTN.MID      : dataGridViewBasicOcv.Font = new Font("MS UI Gothic", DEF_SIZE_GRID_FONT_MID); break;
+                case UCtrl_BasicMaster.DISP_PTN.LARGE    : dataGridViewBasicOcv.Font = new Font("MS UI Gothic", DEF_SIZE_GRID_FONT_LARGE); break;
             }
             dataGridViewBasicOcv.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             dataGridViewBasicOcv.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
