@@ -710,7 +710,7 @@ namespace xe325Appli
             StringCollection param = new StringCollection();
             // All five parameters are always stored, whatever the model. LogginPauseLoading reads
             // back exactly five.
-            string[] paramstr = new string[5] {
+            string[] paramstr = new string[DEF_NUM_PARA] {
 					((int)bMeasData.Para[0]).ToString(),
 					((int)bMeasData.Para[1]).ToString(),
 					((int)bMeasData.Para[2]).ToString(),
@@ -768,12 +768,12 @@ namespace xe325Appli
             StringCollection sc = new StringCollection();
 
             // 測定項目
-            int[] intstr = new int[5];
+            int[] intstr = new int[DEF_NUM_PARA];
             // This requires LogginPauseStoring to have run first. Every collection is indexed up
             // to 5 or DEF_NUM_CH entries. A parameter that fails to parse becomes PARAMETER value
             // 0.
             sc = Settings.Default.LoggingPara;
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < DEF_NUM_PARA; i++)
             {
                 Int32.TryParse(sc[i], out intstr[i]);
                 bMeasData.Para[i] = (PARAMETER)intstr[i];

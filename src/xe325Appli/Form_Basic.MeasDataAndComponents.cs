@@ -26,26 +26,26 @@ namespace xe325Appli
         /// Para, Value, ValueStr and their Original copies share an index, so slot i of each
         /// describes the same reading; all hold 5 slots.
         /// </summary>
-        public Product.PARAMETER[] Para { get; set; } = new Product.PARAMETER[5]; // 測定値（パラメータ種別）
-        public double[] Value { get; set; } = new double[5];                // 測定値
-        public string[] ValueStr { get; set; } = new string[5];               // 測定値（文字列）
+        public Product.PARAMETER[] Para { get; set; } = new Product.PARAMETER[DEF_NUM_PARA]; // 測定値（パラメータ種別）
+        public double[] Value { get; set; } = new double[DEF_NUM_PARA];                // 測定値
+        public string[] ValueStr { get; set; } = new string[DEF_NUM_PARA];               // 測定値（文字列）
         /// <summary>
         /// Keeps the raw value when the displayed value is suppressed, so the reading itself is not
         /// lost.
         /// </summary>
-        public double[] ValueOriginal { get; set; } = new double[5];          // 測定値（オリジナル）測定値の表示を抑制した場合の記録用
-        public string[] ValueStrOriginal { get; set; } = new string[5];       // 測定値（オリジナル・文字列）
+        public double[] ValueOriginal { get; set; } = new double[DEF_NUM_PARA];          // 測定値（オリジナル）測定値の表示を抑制した場合の記録用
+        public string[] ValueStrOriginal { get; set; } = new string[DEF_NUM_PARA];       // 測定値（オリジナル・文字列）
         /// <summary>
         /// The 264-slot arrays share one index per 2S1P pair, so a new per-pair array must also
         /// have 264 slots.
         /// </summary>
-        public bool[] FlagV1stExist { get; set; } = new bool[264];                 // ログニングを始めて測定時2S1P毎の1st値検出フラグ（ある場合はtrue）
+        public bool[] FlagV1stExist { get; set; } = new bool[DEF_NUM_CH];                 // ログニングを始めて測定時2S1P毎の1st値検出フラグ（ある場合はtrue）
         public bool flagCcError;                                                                     // CCエラー検出フラグ（ある場合はtrue）
-        public string[] Volt1stStr { get; set; } = new string[264];                 // ログニングを始めて測定時2S1P毎の1st値（文字列）
-        public string[] Volt1stCsvStr { get; set; } = new string[264];              // ログニングを始めて測定時2S1P毎の1st値（CSVログ用文字列）
-        public bool[] FlagLogging { get; set; } = new bool[264];                    // ロギング中フラグ
-        public int[] LoggingCount { get; set; } = new int[264];                     // 継続測定時の測定数
-        public int[] CcFilterCount { get; set; } = new int[264];                    // フィルター期間カウント（1st　＞　2nd　測定間隔）
+        public string[] Volt1stStr { get; set; } = new string[DEF_NUM_CH];                 // ログニングを始めて測定時2S1P毎の1st値（文字列）
+        public string[] Volt1stCsvStr { get; set; } = new string[DEF_NUM_CH];              // ログニングを始めて測定時2S1P毎の1st値（CSVログ用文字列）
+        public bool[] FlagLogging { get; set; } = new bool[DEF_NUM_CH];                    // ロギング中フラグ
+        public int[] LoggingCount { get; set; } = new int[DEF_NUM_CH];                     // 継続測定時の測定数
+        public int[] CcFilterCount { get; set; } = new int[DEF_NUM_CH];                    // フィルター期間カウント（1st　＞　2nd　測定間隔）
     }
 
     public partial class Form_Basic : Form_Master

@@ -24,7 +24,7 @@ namespace xe325Appli
             bool flagFail = false;
             // The fail flags are cleared first so that a pass on this reading is never reported
             // with a failure left over from an earlier one.
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < DEF_NUM_PARA; i++)
             {
                 list[indexMeasCH].FlagJudgeFail[i] = false;
             }
