@@ -61,9 +61,8 @@ namespace xe325Appli
         /// </summary>
         public int[] GetStatCodes()
         {
-            // One slot per field before MAX_VAL. Adding a field means enlarging this array and the
-            // ones in both converters.
-            int[] statCodes = new int[9];
+            // One slot per field before MAX_VAL.
+            int[] statCodes = new int[(int)STAT_CODE.MAX_VAL];
             // 文字コード
             statCodes[(int)STAT_CODE.ENCODE] = (Settings.Default.Language == "ja-JP") ? 0 : 1;
             // 小数点記号
@@ -145,7 +144,7 @@ namespace xe325Appli
         /// </summary>
         public string[] ConvertInt2String(int[] code)
         {
-            string[] ret = new string[9];
+            string[] ret = new string[(int)STAT_CODE.MAX_VAL];
 
             // 文字コード
             if (SetNotSave.Default.SetEtcGeneralStatCode == true) // ステータスコード書き換えExportChange
@@ -215,7 +214,7 @@ namespace xe325Appli
         /// </summary>
         public int[] ConvertString2Int(string codeStr)
         {
-            int[] ret = new int[9];
+            int[] ret = new int[(int)STAT_CODE.MAX_VAL];
             if (codeStr.Length != NUM_STAT_CODE)
             {
                 return null;
