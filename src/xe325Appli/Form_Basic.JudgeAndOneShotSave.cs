@@ -749,12 +749,12 @@ namespace xe325Appli
                             // gives 2.000.
                             double dvvv = (GetOcvValueFromList(i) - valueV1stCsv) * 1000; // 差分値
 
-							strvvv = StringExtensions.StringExtensions.ValueToString(dvvv, "F3");
+							strvvv = dvvv.ValueToString("F3");
 							astr_datas.Add(strvvv);  // 差分値
 
 							// Drift per day uses the time since the file's start: 2.000 mV after
 							// 12 hours (0.5 days) gives 4.000.
-							strvvv = StringExtensions.StringExtensions.ValueToString(dvvv / (bMeasData.dt_logging - bMeasData.dt_startCsv).TotalDays, "F3");
+							strvvv = (dvvv / (bMeasData.dt_logging - bMeasData.dt_startCsv).TotalDays).ValueToString("F3");
 							astr_datas.Add(strvvv);  // dV1日
 
 							// Rows appended to an existing file carry no threshold judgement;

@@ -81,7 +81,7 @@ namespace xe325Appli
             // ロギングからの経過時間を表示
             if (flagV1stExist)
             {
-                labelLoggingTime.Text = StringExtensions.StringExtensions.ValueToString(bMeasData.dt_logging);
+                labelLoggingTime.Text = bMeasData.dt_logging.ValueToString();
                 bMeasData.dt_ep = bMeasData.dt_logging - bMeasData.dt_start;
                 labelElapsedTime.Text = (bMeasData.dt_ep.Days * 24 + bMeasData.dt_ep.Hours).ToString("0") + ":" + bMeasData.dt_ep.Minutes.ToString("00") + ":" + bMeasData.dt_ep.Seconds.ToString("00");
             }
@@ -558,12 +558,12 @@ namespace xe325Appli
                     // A resumed run sets the count back to one here, so its start time is taken
                     // again and is not kept from the paused run.
                     bMeasData.dt_next = bMeasData.dt_start = bMeasData.dt_logging;
-                    labelStartTime.Text = StringExtensions.StringExtensions.ValueToString(bMeasData.dt_start);
+                    labelStartTime.Text = bMeasData.dt_start.ValueToString();
                     labelStartTime.Refresh();
                 }
 
                 // ロギングからの経過時間を表示
-                labelLoggingTime.Text = StringExtensions.StringExtensions.ValueToString(bMeasData.dt_logging);
+                labelLoggingTime.Text = bMeasData.dt_logging.ValueToString();
                 labelLoggingTime.Refresh();
 
                 // Hours are shown as the total hours including days. For example, an elapsed time

@@ -1,4 +1,5 @@
 using System;
+using StringExtensions;
 using xe325Appli.Properties;
 
 namespace xe325Appli
@@ -152,57 +153,57 @@ namespace xe325Appli
                 ret[(int)STAT_CODE.ENCODE] = Enum.GetName(typeof(STAT_CODE), STAT_CODE.ENCODE) + ":";
             }
             // With labels off the slot is still null, and += onto null yields just the value.
-            ret[(int)STAT_CODE.ENCODE] += StringExtensions.StringExtensions.ValueToString(code[(int)STAT_CODE.ENCODE], "0");
+            ret[(int)STAT_CODE.ENCODE] += code[(int)STAT_CODE.ENCODE].ValueToString("0");
 
             // 小数点記号
             if (SetNotSave.Default.SetEtcGeneralStatCode == true) // ステータスコード書き換えExportChange
             {
                 ret[(int)STAT_CODE.DECIMAL] = Enum.GetName(typeof(STAT_CODE), STAT_CODE.DECIMAL) + ":";
             }
-            ret[(int)STAT_CODE.DECIMAL] += StringExtensions.StringExtensions.ValueToString(code[(int)STAT_CODE.DECIMAL], "0");
+            ret[(int)STAT_CODE.DECIMAL] += code[(int)STAT_CODE.DECIMAL].ValueToString("0");
 
             // リスト区切り文字
             if (SetNotSave.Default.SetEtcGeneralStatCode == true) // ステータスコード書き換えExportChange
             {
                 ret[(int)STAT_CODE.SEPARATE] = Enum.GetName(typeof(STAT_CODE), STAT_CODE.SEPARATE) + ":";
             }
-            ret[(int)STAT_CODE.SEPARATE] += StringExtensions.StringExtensions.ValueToString(code[(int)STAT_CODE.SEPARATE], "0");
+            ret[(int)STAT_CODE.SEPARATE] += code[(int)STAT_CODE.SEPARATE].ValueToString("0");
             // 測定モード
             if (SetNotSave.Default.SetEtcGeneralStatCode == true) // ステータスコード書き換えExportChange
             {
                 ret[(int)STAT_CODE.MEAS_MODE] = Enum.GetName(typeof(STAT_CODE), STAT_CODE.MEAS_MODE) + ":";
             }
-            ret[(int)STAT_CODE.MEAS_MODE] += StringExtensions.StringExtensions.ValueToString(code[(int)STAT_CODE.MEAS_MODE], "0");
+            ret[(int)STAT_CODE.MEAS_MODE] += code[(int)STAT_CODE.MEAS_MODE].ValueToString("0");
             // 測定機種
             if (SetNotSave.Default.SetEtcGeneralStatCode == true) // ステータスコード書き換えExportChange
             {
                 ret[(int)STAT_CODE.MODEL] = Enum.GetName(typeof(STAT_CODE), STAT_CODE.MODEL) + ":";
             }
-            ret[(int)STAT_CODE.MODEL] += StringExtensions.StringExtensions.ValueToString(code[(int)STAT_CODE.MODEL], "0");
+            ret[(int)STAT_CODE.MODEL] += code[(int)STAT_CODE.MODEL].ValueToString("0");
             // 電源端子利用
             if (SetNotSave.Default.SetEtcGeneralStatCode == true) // ステータスコード書き換えExportChange
             {
                 ret[(int)STAT_CODE.USE_DM] = Enum.GetName(typeof(STAT_CODE), STAT_CODE.USE_DM) + ":";
             }
-            ret[(int)STAT_CODE.USE_DM] += StringExtensions.StringExtensions.ValueToString(code[(int)STAT_CODE.USE_DM], "0");
+            ret[(int)STAT_CODE.USE_DM] += code[(int)STAT_CODE.USE_DM].ValueToString("0");
             // スタートch
             if (SetNotSave.Default.SetEtcGeneralStatCode == true) // ステータスコード書き換えExportChange
             {
                 ret[(int)STAT_CODE.START_CH] = Enum.GetName(typeof(STAT_CODE), STAT_CODE.START_CH) + ":";
             }
-            ret[(int)STAT_CODE.START_CH] += StringExtensions.StringExtensions.ValueToString(code[(int)STAT_CODE.START_CH], "000");
+            ret[(int)STAT_CODE.START_CH] += code[(int)STAT_CODE.START_CH].ValueToString("000");
             // エンドch
             if (SetNotSave.Default.SetEtcGeneralStatCode == true) // ステータスコード書き換えExportChange
             {
                 ret[(int)STAT_CODE.END_CH] = Enum.GetName(typeof(STAT_CODE), STAT_CODE.END_CH) + ":";
             }
-            ret[(int)STAT_CODE.END_CH] += StringExtensions.StringExtensions.ValueToString(code[(int)STAT_CODE.END_CH], "000");
+            ret[(int)STAT_CODE.END_CH] += code[(int)STAT_CODE.END_CH].ValueToString("000");
             // OCV
             if (SetNotSave.Default.SetEtcGeneralStatCode == true) // ステータスコード書き換えExportChange
             {
                 ret[(int)STAT_CODE.OCV] = Enum.GetName(typeof(STAT_CODE), STAT_CODE.OCV) + ":";
             }
-            ret[(int)STAT_CODE.OCV] += StringExtensions.StringExtensions.ValueToString(code[(int)STAT_CODE.OCV], "0");
+            ret[(int)STAT_CODE.OCV] += code[(int)STAT_CODE.OCV].ValueToString("0");
 
             return ret;
         }
