@@ -154,7 +154,7 @@ namespace xe325Appli
             // OCV statistics, then the judge results. SaveDataMeasure, SaveDataMeasStats and
             // SaveDataJudgeOut add data in this same order, so a column added or removed here must
             // be changed there too.
-            for (int ch = (int)(startCH - (decimal)1); ch < (int)endCH; ch++)
+            for (int ch = (int)(startCH - 1); ch < (int)endCH; ch++)
             {
                 chstr = "CH" + (ch + 1).ToString();
                 // INコネクタ

@@ -420,7 +420,7 @@ namespace xe325Appli
 				mdata *= -1;
 			}
 
-			switch ((OCV_THRESHOLD)threshold) {
+			switch (threshold) {
 				case OCV_THRESHOLD.DV:
 					double.TryParse(Properties.Settings.Default.SetBasicOcvDvValue, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out value);
 					if ((Properties.Settings.Default.SetBasicOcvDv == true) && (mdata > value)) {
