@@ -765,14 +765,13 @@ namespace xe325Appli
         private void LogginPauseLoading()
         {
             // 保存時にStringで保存したデータをint,boolやDateTimeに変換して保存する
-            StringCollection sc = new StringCollection();
 
             // 測定項目
             int[] intstr = new int[DEF_NUM_PARA];
             // This requires LogginPauseStoring to have run first. Every collection is indexed up
             // to 5 or DEF_NUM_CH entries. A parameter that fails to parse becomes PARAMETER value
             // 0.
-            sc = Settings.Default.LoggingPara;
+            StringCollection sc = Settings.Default.LoggingPara;
             for (int i = 0; i < DEF_NUM_PARA; i++)
             {
                 Int32.TryParse(sc[i], out intstr[i]);
@@ -781,30 +780,25 @@ namespace xe325Appli
 
             // 保存時にboolで保存したデータをboolに変換して保存する
             // 初期ＯＣＶ有りフラグ
-            StringCollection flagV1stExistCh = new StringCollection();
-            flagV1stExistCh = Settings.Default.LoggingV1stExistCh;
+            StringCollection flagV1stExistCh = Settings.Default.LoggingV1stExistCh;
             for (int ch = 0; ch < DEF_NUM_CH; ch++)
                 bMeasData.FlagV1stExist[ch] = (flagV1stExistCh[ch] == "1" ? true : false);
             // MeasData.Volt1stStr文字列
-            StringCollection vStringCh = new StringCollection();
             // CopyTo needs Volt1stStr to be at least as long as the stored collection.
             Settings.Default.LoggingVolt1stCh.CopyTo(bMeasData.Volt1stStr, 0);
 
             // LoggingFlagだけbool
-            StringCollection flagCh = new StringCollection();
-            flagCh = Settings.Default.LoggingFlagCh;
+            StringCollection flagCh = Settings.Default.LoggingFlagCh;
             for (int ch = 0; ch < DEF_NUM_CH; ch++)
                 bMeasData.FlagLogging[ch] = (flagCh[ch] == "1" ? true : false);
 
             // bMeasData.LoggingCount はintに変換
-            StringCollection countCh = new StringCollection();
-            countCh = Settings.Default.LoggingCountCh;
+            StringCollection countCh = Settings.Default.LoggingCountCh;
             for (int ch = 0; ch < DEF_NUM_CH; ch++)
                 Int32.TryParse(countCh[ch], out bMeasData.LoggingCount[ch]);
 
             // LoggingStartTimeCh はDateTimeに変換
-            StringCollection startCh = new StringCollection();
-            startCh = Settings.Default.LoggingStartTimeCh;
+            StringCollection startCh = Settings.Default.LoggingStartTimeCh;
             DateTime dt = new DateTime();
             for (int ch = 0; ch < DEF_NUM_CH; ch++)
             {

@@ -177,8 +177,7 @@ namespace xe325Appli
 
                 if (Properties.Settings.Default.SetBasicSaveAuto && Properties.Settings.Default.SetBasicSaveFileComment)
                 {
-                    System.Collections.Specialized.StringCollection sc = new System.Collections.Specialized.StringCollection();
-                    sc = Properties.Settings.Default.LoggingCommentCh;
+                    System.Collections.Specialized.StringCollection sc = Properties.Settings.Default.LoggingCommentCh;
                     // Stored comments are used only when there is exactly one per channel
                     // (DEF_NUM_CH). Otherwise, the comment cells stay empty.
                     if ((sc != null) && (sc.Count == DEF_NUM_CH))

@@ -488,10 +488,9 @@ namespace xe325Appli
 					return;
 				}
 
-				int[] value = new int[9];
 				// Line 1 equals the current code, so the current settings' code values give the field
 				// separator (index 2), the decimal separator (index 1) and the channel range used below.
-				value = stc.GetStatCodes();
+				int[] value = stc.GetStatCodes();
 
 				// 最初のデータ行を取得
 				line = csr.ReadLineFirstData(fn, null);
@@ -516,8 +515,7 @@ namespace xe325Appli
 
 				// Column 1 of the first data row holds the log start time, in exactly "yyyy/MM/dd
 				// HH:mm:ss". Any other form makes ParseExact throw.
-				string ddt = str[1];
-				bMeasData.dt_startCsv = DateTime.ParseExact(ddt, "yyyy/MM/dd HH:mm:ss", System.Globalization.DateTimeFormatInfo.InvariantInfo, System.Globalization.DateTimeStyles.None);
+				bMeasData.dt_startCsv = DateTime.ParseExact(str[1], "yyyy/MM/dd HH:mm:ss", System.Globalization.DateTimeFormatInfo.InvariantInfo, System.Globalization.DateTimeStyles.None);
 
 				// OCVチャネルの測定結果が保存されているか確認する
 				if (CommonFunc.IsOcvMeas()) {

@@ -340,10 +340,9 @@ namespace xe325Appli
             //--------------------------------------------
             if (CommonFunc.IsOcvMeas() && Settings.Default.SetBasicSaveAuto && Settings.Default.SetBasicSaveFileComment)
             {
-                System.Collections.Specialized.StringCollection rtn_chcmt = new System.Collections.Specialized.StringCollection();
                 System.Collections.Specialized.StringCollection chcmt_list = new System.Collections.Specialized.StringCollection();
                 string[] comment_list = new string[DEF_NUM_CH];
-                rtn_chcmt = Settings.Default.LoggingCommentCh;
+                System.Collections.Specialized.StringCollection rtn_chcmt = Settings.Default.LoggingCommentCh;
                 if (rtn_chcmt != null)
                 {
                     // A stored list of any other length is ignored, and every slot outside the
