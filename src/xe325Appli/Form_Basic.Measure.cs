@@ -639,23 +639,23 @@ namespace xe325Appli
             int endCH;
             GetMeasCH(out startCH, out endCH);
             int indexM = indexMeasCH - (startCH - 1);
-            double tmp = GetOcvValueFromList(indexMeasCH);
-            string tmp2 = GetStrOcvValueFromList(indexMeasCH);
+            double ocvValue = GetOcvValueFromList(indexMeasCH);
+            string ocvValueStr = GetStrOcvValueFromList(indexMeasCH);
 
             // 1st測定の場合
             switch ((Product.MODEL)Properties.Settings.Default.SetInstrumentModelBasic)
             {
                 case Product.MODEL.DM7275:
                 default:
-                    bmData.Volt1stStr[indexMeasCH] = tmp2;
-                    if ((meas_basic.instrument.IsMeasureError(tmp2) == true))
+                    bmData.Volt1stStr[indexMeasCH] = ocvValueStr;
+                    if ((meas_basic.instrument.IsMeasureError(ocvValueStr) == true))
                     {
                         dataGridViewBasicOcv.Rows[indexM].Cells["V1st"].Value = "-----";
                         bmData.FlagV1stExist[indexMeasCH] = false;
                     }
                     else
                     {
-                        dataGridViewBasicOcv.Rows[indexM].Cells["V1st"].Value = tmp.ValueToString("F6");
+                        dataGridViewBasicOcv.Rows[indexM].Cells["V1st"].Value = ocvValue.ValueToString("F6");
                         bmData.FlagV1stExist[indexMeasCH] = true;
                         flagV1stExist = true;
                     }
@@ -664,15 +664,15 @@ namespace xe325Appli
                 case Product.MODEL.BT4560:
                 case Product.MODEL.IM3590:
                 case Product.MODEL.IM3536:
-                    bmData.Volt1stStr[indexMeasCH] = tmp2;
-                    if ((meas_basic.instrument.IsMeasureError(tmp2) == true))
+                    bmData.Volt1stStr[indexMeasCH] = ocvValueStr;
+                    if ((meas_basic.instrument.IsMeasureError(ocvValueStr) == true))
                     {
                         dataGridViewBasicOcv.Rows[indexM].Cells["V1st"].Value = "-----";
                         bmData.FlagV1stExist[indexMeasCH] = false;
                     }
                     else
                     {
-                        dataGridViewBasicOcv.Rows[indexM].Cells["V1st"].Value = tmp.ValueToString("F6");
+                        dataGridViewBasicOcv.Rows[indexM].Cells["V1st"].Value = ocvValue.ValueToString("F6");
                         bmData.FlagV1stExist[indexMeasCH] = true;
                         flagV1stExist = true;
                     }
