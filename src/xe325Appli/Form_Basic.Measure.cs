@@ -460,8 +460,8 @@ namespace xe325Appli
             double VoltChgData;
             double VoltDayData;
             double VoltHourData;
-            double tpm;
-            double tph;
+            double elapsedDays;
+            double elapsedHours;
             double ocvData; 
 
             // Only slots 1 to 3, the drift judgements, are reset here. Slot 0, the first-value
@@ -542,15 +542,15 @@ namespace xe325Appli
             // logging開始からの経過時間
             if ((flagLoggingTotal == true) && (Properties.Settings.Default.SetBasicSaveAuto == true))
             {
-                tpm = (bmData.dt_logging - list[indexMeasCH].dt_start).TotalDays;
+                elapsedDays = (bmData.dt_logging - list[indexMeasCH].dt_start).TotalDays;
             }
             else
             {
-                tpm = bmData.dt_ep.TotalDays;
+                elapsedDays = bmData.dt_ep.TotalDays;
             }
 
             // 1日あたりの変化率
-            VoltDayData = VoltChgData / tpm;
+            VoltDayData = VoltChgData / elapsedDays;
             dataGridViewBasicOcv.Rows[indexM].Cells["VAvg"].Value = VoltDayData.ValueToString("F3");
             if (IsThresholdError(OCV_THRESHOLD.DV_DAY, VoltDayData))
             {
@@ -574,11 +574,11 @@ namespace xe325Appli
                 // The time span runs from the first logged point to this reading, but the voltage
                 // change runs from the first logged point to the last one in the list. The two
                 // ends only match when this reading has already been appended to the list.
-                tph = (bmData.dt_logging - list[indexMeasCH].pdList[0].TimeLogging).TotalHours;
+                elapsedHours = (bmData.dt_logging - list[indexMeasCH].pdList[0].TimeLogging).TotalHours;
                 VoltChgData = (list[indexMeasCH].pdList[count_list - 1].VoltData - list[indexMeasCH].pdList[0].VoltData) * 1000;
                 // For example, a change of -0.200 over 4 hours gives -0.0500 per hour. The rate is
                 // shown with four decimals, one more than the other drift columns.
-                VoltHourData = VoltChgData / tph;
+                VoltHourData = VoltChgData / elapsedHours;
                 dataGridViewBasicOcv.Rows[indexM].Cells["VImm"].Value = VoltHourData.ValueToString("F4");
                 if (IsThresholdError(OCV_THRESHOLD.DV_HOUR, VoltHourData))
                 {
