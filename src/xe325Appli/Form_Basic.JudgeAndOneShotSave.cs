@@ -641,16 +641,16 @@ namespace xe325Appli
 						}
 
 						// 電圧値
-						string strvvv;
+						string valstr;
 						// Instrument error readings are logged as "-----", the same marker that
 						// later reads treat as "no first voltage".
 						if (meas_basic.instrument.IsMeasureError(bMeasData.Volt1stStr[i])) {
-							strvvv = "-----";
+							valstr = "-----";
 						}
 						else {
-							strvvv = bMeasData.Volt1stStr[i];
+							valstr = bMeasData.Volt1stStr[i];
 						}
-						astr_datas.Add(strvvv); // 電圧値
+						astr_datas.Add(valstr); // 電圧値
 						astr_datas.Add(""); // 差分値
 						astr_datas.Add(""); // 差分DAY
 						astr_datas.Add(""); // 判定
@@ -737,23 +737,23 @@ namespace xe325Appli
 						}
 						// OCVチャネルを計測している場合
 						else {
-							string strvvv = bMeasData.Volt1stCsvStr[i];
+							string valstr = bMeasData.Volt1stCsvStr[i];
 							double valueV1stCsv;
 							// CSVファイルから取得しているため、InvariantCultureを使って返還
-							double.TryParse(strvvv, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out valueV1stCsv);
+							double.TryParse(valstr, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out valueV1stCsv);
 
-							astr_datas.Add(strvvv);  // 電圧値
+							astr_datas.Add(valstr);  // 電圧値
                             // Drift is in millivolts: a current 3.652 V against a first 3.650 V
                             // gives 2.000.
-                            double dvvv = (GetOcvValueFromList(i) - valueV1stCsv) * 1000; // 差分値
+                            double dv = (GetOcvValueFromList(i) - valueV1stCsv) * 1000; // 差分値
 
-							strvvv = dvvv.ValueToString("F3");
-							astr_datas.Add(strvvv);  // 差分値
+							valstr = dv.ValueToString("F3");
+							astr_datas.Add(valstr);  // 差分値
 
 							// Drift per day uses the time since the file's start: 2.000 mV after
 							// 12 hours (0.5 days) gives 4.000.
-							strvvv = (dvvv / (bMeasData.dt_logging - bMeasData.dt_startCsv).TotalDays).ValueToString("F3");
-							astr_datas.Add(strvvv);  // dV1日
+							valstr = (dv / (bMeasData.dt_logging - bMeasData.dt_startCsv).TotalDays).ValueToString("F3");
+							astr_datas.Add(valstr);  // dV1日
 
 							// Rows appended to an existing file carry no threshold judgement;
 							// "-----" is written instead.
