@@ -148,7 +148,7 @@ namespace xe325Appli
                 {
                     Thread.Sleep(DEF_RETRY_INTERVAL_ms);
                     num++;
-                    if (num > DEF_RETRY_INTERVAL_ms) return false;
+                    if (num > DEF_TIMEOUT_ms / DEF_RETRY_INTERVAL_ms) return false;
                     continue;
                 }
                 break;
