@@ -636,7 +636,7 @@ namespace xe325Appli
 		public bool IsSaveExcel()
 		{
 			// Only format 1 means Excel. Any other value is treated as non-Excel.
-			if (Settings.Default.SetBasicSaveFileFormat == 1)
+			if (Settings.Default.SetBasicSaveFileFormat == (int)FILE_FORMAT.EXCEL)
 				return true;
 			else
 				return false;
