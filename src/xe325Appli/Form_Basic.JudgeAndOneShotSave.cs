@@ -497,7 +497,7 @@ namespace xe325Appli
 				char splitChar;
 				// With the DAIKAKKO separator code, fields are comma separated; every other code
 				// means semicolons.
-				if (value[2] == (int)CsvDataSep.DAIKAKKO) {
+				if (value[(int)StatCode.STAT_CODE.SEPARATE] == (int)CsvDataSep.DAIKAKKO) {
 					splitChar = ',';
 				} else {
 					splitChar = ';';
@@ -505,7 +505,7 @@ namespace xe325Appli
 				String[] str = line.Split(splitChar);
 
 				// カンマ区切りならピリオドに置き換える
-				if (value[1] == (int)CsvDigitSep.COMMA) {
+				if (value[(int)StatCode.STAT_CODE.DECIMAL] == (int)CsvDigitSep.COMMA) {
 					for (int i = 0; i < str.Length; i++) {
 						if (str[i] != null) {
 							str[i] = str[i].Replace(",", ".");
