@@ -494,19 +494,19 @@ namespace xe325Appli
 
                 // ファイル容量が溢れそうになった時、ファイル自動分割機能
                 // $Tag=CSV出力容量確認$
-                int s;
-                string v;
+                int bmod;
+                string nextFilePath;
                 if (!IsSaveExcel())
                 {
-                    // With DEF_CSV_MEAS_COUNT_MAX of, say, 1000, s becomes 0 at counts 1, 1001,
+                    // With DEF_CSV_MEAS_COUNT_MAX of, say, 1000, bmod becomes 0 at counts 1, 1001,
                     // 2001 and so on; count 1 is excluded, so the first split opens a new file
                     // before the 1001st row is written.
-                    s = (loggingCountTotal - 1) % DEF_CSV_MEAS_COUNT_MAX;
-                    if (((loggingCountTotal > 1) && (s == 0)))
+                    bmod = (loggingCountTotal - 1) % DEF_CSV_MEAS_COUNT_MAX;
+                    if (((loggingCountTotal > 1) && (bmod == 0)))
                     {
                         // ファイルパス作成
-                        CommonTools.Tools.ConvFileName4CopyWithBrackets(filePathLogging , out v);
-                        filePathLogging = v;
+                        CommonTools.Tools.ConvFileName4CopyWithBrackets(filePathLogging , out nextFilePath);
+                        filePathLogging = nextFilePath;
 
                         // もとからファイルがある時
                         if (File.Exists(filePathLogging) == true)
