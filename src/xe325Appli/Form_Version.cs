@@ -17,7 +17,7 @@ namespace xe325Appli
         public Form_Version()
         {
             //--------------
-            // ‰Šú‰»ˆ—
+            // Initialisation
             //--------------
             FormCommon.Initialise();
             InitializeComponent();
@@ -37,7 +37,7 @@ namespace xe325Appli
             }
         }
 
-        // OKƒ{ƒ^ƒ“
+        // OK button
         private void BtnOk_Click(object sender, EventArgs e)
         {
             // Closing leaves DialogResult as Cancel because BtnOk has no DialogResult set.

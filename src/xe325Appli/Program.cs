@@ -11,7 +11,7 @@ namespace xe325Appli
         public static AppContext AppliMainFormContext;
 
         /// <summary>
-        /// ƒƒCƒ“ ƒGƒ“ƒgƒŠ ƒ|ƒCƒ“ƒg
+        /// The main entry point for the application.
         /// </summary>
         [STAThread]
         static void Main()
