@@ -87,7 +87,7 @@ namespace xe325Appli
 			}
 			// Charts per row, e.g. width 1000 with size 225 gives 4 per row; a width below the
 			// chart size gives 0, x never equals it and all charts stay in row 0.
-			int chartCount = (int)GraphAreaWidth / chartSize;
+			int chartCount = GraphAreaWidth / chartSize;
 			int x = 0;
 			int y = 0;
 			for (int i = 0; i < DEF_NUM_GRAPH; i++)
