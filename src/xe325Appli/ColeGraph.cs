@@ -227,10 +227,10 @@ namespace xe325Appli
 				return;
 			}
             // 初めにグラフの値を判定して、グラフを囲うグラフ軸の座標を見栄えがするように変更する
-            maxR = AdjustAxisVal(maxR + Math.Abs(maxR) * 0.1, MINMAX.MAX);
-            minR = AdjustAxisVal(minR - Math.Abs(minR) * 0.1, MINMAX.MIN);
-            maxX = AdjustAxisVal(maxX + Math.Abs(maxX) * 0.1, MINMAX.MAX);
-            minX = AdjustAxisVal(minX - Math.Abs(minX) * 0.1, MINMAX.MIN);
+            maxR = AdjustAxisVal(maxR + Math.Abs(maxR) * DEF_CHART_GRAPH_MARGIN, MINMAX.MAX);
+            minR = AdjustAxisVal(minR - Math.Abs(minR) * DEF_CHART_GRAPH_MARGIN, MINMAX.MIN);
+            maxX = AdjustAxisVal(maxX + Math.Abs(maxX) * DEF_CHART_GRAPH_MARGIN, MINMAX.MAX);
+            minX = AdjustAxisVal(minX - Math.Abs(minX) * DEF_CHART_GRAPH_MARGIN, MINMAX.MIN);
 
 			// グラフの縦横幅を算出
 			tempR = maxR - minR;
