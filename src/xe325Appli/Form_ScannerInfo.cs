@@ -119,11 +119,11 @@ namespace xe325Appli
                     // writes. Slot 2, relay 5 (both zero-based) is entry 2*32+5 = 69, and 12 slots
                     // need 384 entries.
                     string[] str = SetNotSave.Default.ScannerModuleRelay.Split('#');
-                    for (int slot = 0; slot < 12; slot++)
+                    for (int slot = 0; slot < SW1001.DEF_MAX_SLOT; slot++)
                     {
-                        for (int rn = 0; rn < 32; rn++)
+                        for (int rn = 0; rn < SW1001.DEF_NUM_RELAY_SW9001; rn++)
                         {
-                            scanner.relay_str[slot, rn] = str[slot * 32 + rn];
+                            scanner.relay_str[slot, rn] = str[slot * SW1001.DEF_NUM_RELAY_SW9001 + rn];
                         }
                     }
                 }
@@ -220,7 +220,7 @@ namespace xe325Appli
             dt.Columns.Add("Serial No.", Type.GetType("System.String"));
             dt.Columns.Add("Version", Type.GetType("System.String"));
             dt.Columns.Add("Relay(max)", Type.GetType("System.String"));
-            for (int relayNum = 0; relayNum < 32; relayNum++)
+            for (int relayNum = 0; relayNum < SW1001.DEF_NUM_RELAY_SW9001; relayNum++)
             {
                 dt.Columns.Add("Relay" + (relayNum + 1).ToString(), Type.GetType("System.String"));
             }
@@ -241,7 +241,7 @@ namespace xe325Appli
             dataGridViewList.Columns["Serial No."].SortMode = DataGridViewColumnSortMode.NotSortable;
             dataGridViewList.Columns["Version"].SortMode = DataGridViewColumnSortMode.NotSortable;
             dataGridViewList.Columns["Relay(max)"].SortMode = DataGridViewColumnSortMode.NotSortable;
-            for (int relayNum = 0; relayNum < 32; relayNum++)
+            for (int relayNum = 0; relayNum < SW1001.DEF_NUM_RELAY_SW9001; relayNum++)
             {
                 dataGridViewList.Columns["Relay" + (relayNum + 1).ToString()].SortMode = DataGridViewColumnSortMode.NotSortable;
             }
@@ -297,7 +297,7 @@ namespace xe325Appli
                     dr["Version"] = this.scanner.version_str[slot];
                     dr["Relay(max)"] = this.scanner.relay_max_str[slot];
                     ColorInfo(this.scanner.relay_max_str[slot], this.dataGridViewList.Rows[index].Cells["Relay(max)"].Style);
-                    for (int relayNum = 0; relayNum < 32; relayNum++)
+                    for (int relayNum = 0; relayNum < SW1001.DEF_NUM_RELAY_SW9001; relayNum++)
                     {
                         dr["Relay" + (relayNum + 1).ValueToString("G")] = this.scanner.relay_str[slot, relayNum];
                         ColorInfo(scanner.relay_str[slot, relayNum], this.dataGridViewList.Rows[index].Cells["Relay" + (relayNum + 1).ValueToString("G")].Style);
