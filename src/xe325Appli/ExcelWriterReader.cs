@@ -92,21 +92,21 @@ namespace xe325Appli
 
                 try
                 {
-                    mWorkbook = (Workbook)(mExcel.Workbooks.Open(this.path,
-                                    (System.Type.Missing),
-                                    (System.Type.Missing),
-                                    (System.Type.Missing),
-                                    (System.Type.Missing),
-                                    (System.Type.Missing),
-                                    (System.Type.Missing),
-                                    (System.Type.Missing),
-                                    (System.Type.Missing),
-                                    (System.Type.Missing),
-                                    (System.Type.Missing),
-                                    (System.Type.Missing),
-                                    (System.Type.Missing),
-                                    (System.Type.Missing),
-                                    (System.Type.Missing)));
+                    mWorkbook = mExcel.Workbooks.Open(this.path,
+                                    System.Type.Missing,
+                                    System.Type.Missing,
+                                    System.Type.Missing,
+                                    System.Type.Missing,
+                                    System.Type.Missing,
+                                    System.Type.Missing,
+                                    System.Type.Missing,
+                                    System.Type.Missing,
+                                    System.Type.Missing,
+                                    System.Type.Missing,
+                                    System.Type.Missing,
+                                    System.Type.Missing,
+                                    System.Type.Missing,
+                                    System.Type.Missing);
                 }
                 catch (Exception)
                 {
