@@ -159,7 +159,7 @@ namespace xe325Appli
 		{
 			// Adds decimal places until the axis maximum times 10^n reaches 100, e.g. max 3.2
 			// gives "0.00" and max 250 gives "0.".
-			Action<Axis> FormatPoint = new Action<Axis>((axisInfo) =>
+			Action<Axis> FormatPoint = (axisInfo) =>
 			{
 				string format = "0.";
 				// A maximum of zero or NaN never reaches 100, so this loop only ends for a finite
@@ -169,7 +169,7 @@ namespace xe325Appli
 					format += "0";
 				}
 				axisInfo.LabelStyle.Format = format;
-			});
+			};
 			FormatPoint(charts[no].ChartAreas["Area"].AxisX);
 			FormatPoint(charts[no].ChartAreas["Area"].AxisY);
 		}

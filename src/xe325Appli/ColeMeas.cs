@@ -85,7 +85,7 @@ namespace xe325Appli
             coleForm.DispRefresh();
             // Progress captures the UI context here, so chart and table updates from worker tasks
             // are run on the UI thread.
-            var progress = new Progress<ColeMeasData>(new Action<ColeMeasData>(CallbackFromProgress));
+            var progress = new Progress<ColeMeasData>(CallbackFromProgress);
             do
             {
                 coleForm.Progress.SetMeasureStatus(UCtrl_Progress.MEAS_STATUS.ST_MEAS);
