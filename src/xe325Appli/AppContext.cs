@@ -46,7 +46,7 @@ namespace xe325Appli
                 //文字列ファイルがあるかチェック
                 string langDir = Application.StartupPath + @"\Languages";
                 string startupLangPath = langDir + @"\lang.txt";
-                if (File.Exists((startupLangPath)))
+                if (File.Exists(startupLangPath))
                 {
                     CsvReader startLang = new CsvReader();
                     string strFileCountry = startLang.ReadLineRandom(startupLangPath);
@@ -273,7 +273,7 @@ namespace xe325Appli
             // form 600 wide gives X = 100 + (800-600)/2 = 200.
             int newLocY = (currentForm.DesktopLocation.Y + (currentForm.Height - MainForm.Height) / 2);
 
-            MainForm.DesktopLocation = new System.Drawing.Point((newLocX), (newLocY));
+            MainForm.DesktopLocation = new System.Drawing.Point(newLocX, newLocY);
 
             //表示位置確認
             CheckDispPosition(newLocX, newLocY);
