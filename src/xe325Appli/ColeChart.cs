@@ -142,11 +142,11 @@ namespace xe325Appli
         // 戻り値:無し
         public void SetFreqFromString(string str)
         {
-            string[] strspl1 = { Environment.NewLine };
+            string[] separator = { Environment.NewLine };
             // Empty lines are kept by the split and filtered out below.
-            string[] receivebuf = str.Split(strspl1, StringSplitOptions.None);
+            string[] lines = str.Split(separator, StringSplitOptions.None);
             this.Clear();
-            foreach (string rs in receivebuf)
+            foreach (string rs in lines)
             {
                 if (rs != "" && StringExtensions.TryParse.StringToValue(rs, out double val))
                 {
@@ -166,9 +166,9 @@ namespace xe325Appli
         {
             // Blank lines are ignored, and an all-blank string passes. Any non-numeric line, or
             // any value outside min..max (bounds included), fails.
-            string[] strspl1 = { Environment.NewLine };
-            string[] receivebuf = str.Split(strspl1, StringSplitOptions.None);
-            foreach (string rs in receivebuf)
+            string[] separator = { Environment.NewLine };
+            string[] lines = str.Split(separator, StringSplitOptions.None);
+            foreach (string rs in lines)
             {
                 if (rs != "")
                 {
