@@ -183,8 +183,8 @@ namespace xe325Appli
 			double minR = double.MaxValue;
 			double maxX = double.MinValue;
 			double minX = double.MaxValue;
-			double tempR = 0;
-			double tempX = 0;
+			double spanR = 0;
+			double spanX = 0;
 			double widthR = 0;
 			double widthX = 0;
 
@@ -233,10 +233,10 @@ namespace xe325Appli
             minX = AdjustAxisVal(minX - Math.Abs(minX) * DEF_CHART_GRAPH_MARGIN, MINMAX.MIN);
 
 			// グラフの縦横幅を算出
-			tempR = maxR - minR;
-			tempX = maxX - minX;
+			spanR = maxR - minR;
+			spanX = maxX - minX;
 			// 全グラフのMAXがすべて同一の場合は以下のスケールを適用させない（1つのみ存在の場合は最小スケール幅となる）
-			if (Tools.IsNearlyZero(tempR) || Tools.IsNearlyZero(tempX))
+			if (Tools.IsNearlyZero(spanR) || Tools.IsNearlyZero(spanX))
 			{
 				return;
 			}
@@ -253,20 +253,20 @@ namespace xe325Appli
 					{
 						// The shorter axis is centred on its data and stretched to the longer span
 						// so both axes show equal widths.
-						if ( tempR > tempX ) // 横幅が縦幅より大きい場合
+						if ( spanR > spanX ) // 横幅が縦幅より大きい場合
 						{
 							charts[i].ChartAreas["Area"].AxisX.Maximum = maxR;
 							charts[i].ChartAreas["Area"].AxisX.Minimum = minR;
-							double tmpLimitX = maxX + AdjustAxisVal((tempR - tempX) / 2, MINMAX.MIN);
+							double tmpLimitX = maxX + AdjustAxisVal((spanR - spanX) / 2, MINMAX.MIN);
 							charts[i].ChartAreas["Area"].AxisY.Maximum = tmpLimitX;
-							// Y then spans exactly tempR, which keeps the plot square.
-							charts[i].ChartAreas["Area"].AxisY.Minimum = tmpLimitX - tempR;
+							// Y then spans exactly spanR, which keeps the plot square.
+							charts[i].ChartAreas["Area"].AxisY.Minimum = tmpLimitX - spanR;
 						}
 						else // 縦幅が横幅より大きい場合
 						{
-							double tmpLimitR = maxR + AdjustAxisVal((tempX - tempR) / 2, MINMAX.MIN);
+							double tmpLimitR = maxR + AdjustAxisVal((spanX - spanR) / 2, MINMAX.MIN);
 							charts[i].ChartAreas["Area"].AxisX.Maximum = tmpLimitR;
-							charts[i].ChartAreas["Area"].AxisX.Minimum = tmpLimitR - tempX;
+							charts[i].ChartAreas["Area"].AxisX.Minimum = tmpLimitR - spanX;
 							charts[i].ChartAreas["Area"].AxisY.Maximum = maxX;
 							charts[i].ChartAreas["Area"].AxisY.Minimum = minX;
 						}
