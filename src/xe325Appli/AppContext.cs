@@ -298,36 +298,36 @@ namespace xe325Appli
 
             // The largest left and top that keep the form inside the working area; e.g. area Left
             // 0, Width 1920, form 600 wide gives 1320.
-            int formMaxWidth = activScreenLeft + activScreenWidth - MainForm.Width;
-            int formMaxHeight = activScreenTop + activScreenHeight - MainForm.Height;
+            int formMaxLeft = activScreenLeft + activScreenWidth - MainForm.Width;
+            int formMaxTop = activScreenTop + activScreenHeight - MainForm.Height;
 
             // When the form is bigger than the screen, the left or top edge is pinned to the
             // working area so the title bar stays reachable.
-            if (formMaxWidth < activScreenLeft)
+            if (formMaxLeft < activScreenLeft)
             {
-                formMaxWidth = activScreenLeft;
+                formMaxLeft = activScreenLeft;
             }
-            if (formMaxHeight < activScreenTop)
+            if (formMaxTop < activScreenTop)
             {
-                formMaxHeight = activScreenTop;
+                formMaxTop = activScreenTop;
             }
 
             if (x < activScreenLeft)
             {
                 x = activScreenLeft;
             }
-            if (x > formMaxWidth)
+            if (x > formMaxLeft)
             {
-                x = formMaxWidth;
+                x = formMaxLeft;
             }
 
             if (y < activScreenTop)
             {
                 y = activScreenTop;
             }
-            if (y > formMaxHeight)
+            if (y > formMaxTop)
             {
-                y = formMaxHeight;
+                y = formMaxTop;
             }
 
             MainForm.Location = new System.Drawing.Point(x, y);
