@@ -7,7 +7,7 @@ namespace Product
 {
     /// <summary>
     /// BT3562-family battery tester. It can also be reached through the forward serial link when
-    /// that link is assigned to instrument 0.
+    /// that link is assigned to BT3562.
     /// </summary>
     class BT3562 : Product
     {

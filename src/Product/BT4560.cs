@@ -22,7 +22,7 @@ namespace Product
             hasUSB = true;
             hasLAN = true;
 
-            // When forwarding is on and instrument 1 is chosen, all traffic goes over the
+            // When forwarding is on and BT4560 is chosen, all traffic goes over the
             // scanner's RS-232C forward link at the forward speed. The model's own port, USB and
             // LAN settings are not applied in that case.
             if (Settings.Default.SetCommUseForward && Settings.Default.SetCommForwardInstrument == (int)MODEL.BT4560)
@@ -161,7 +161,7 @@ namespace Product
         /// </summary>
         public override bool SetBasicParameter()
         {
-            // Only forward instrument 1 changes the timeout. Otherwise nothing is sent and the
+            // Only BT4560 as the forward instrument changes the timeout. Otherwise nothing is sent and the
             // result is always true.
             if (Settings.Default.SetCommUseForward && Settings.Default.SetCommForwardInstrument == (int)MODEL.BT4560)
             {

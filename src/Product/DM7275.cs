@@ -106,7 +106,7 @@ namespace Product
         /// </summary>
         public override bool SetBasicParameter()
         {
-            // Only forward instrument 2 changes the timeout. The voltage function is always sent.
+            // Only DM7275 as the forward instrument changes the timeout. The voltage function is always sent.
             if (Settings.Default.SetCommUseForward && Settings.Default.SetCommForwardInstrument == (int)MODEL.DM7275)
             {
                 //インスツルメントに応じてタイムアウト値を変更する

@@ -103,7 +103,7 @@ namespace Product
         /// </summary>
         public override bool SetBasicParameter()
         {
-            // Only forward instrument 7 changes the timeout. The result is always true.
+            // Only DMM3237 as the forward instrument changes the timeout. The result is always true.
             if (Settings.Default.SetCommUseForward && Settings.Default.SetCommForwardInstrument == (int)MODEL.DMM3237)
             {
                 //インスツルメントに応じてタイムアウト値を変更する

@@ -103,7 +103,7 @@ namespace Product
         /// </summary>
         public override bool SetBasicParameter()
         {
-            // Only forward instrument 6 changes the timeout.
+            // Only RM3542 as the forward instrument changes the timeout.
             if (Settings.Default.SetCommUseForward && Settings.Default.SetCommForwardInstrument == (int)MODEL.RM3542)
             {
                 //インスツルメントに応じてタイムアウト値を変更する

@@ -624,7 +624,7 @@ namespace xe325Appli
 							astr_datas.Add(""); // 測定機能1_3項目目
 							astr_datas.Add(""); // 測定機能2
 							astr_datas.Add(""); // 測定機能2_3項目目
-							// The battery voltage column exists only as in the data row below.
+							// The battery voltage column is there only when the data row below has it.
 							if (((Product.MODEL)Properties.Settings.Default.SetInstrumentModelBasic == Product.MODEL.IM3590)
 							    && (Properties.Settings.Default.SetInstrumentNotUseIM3590Batt == false)) {
 								astr_datas.Add(""); // バッテリ電圧
